@@ -814,6 +814,7 @@ namespace Teltavex
             kPushLblLstProgInputs.Size = new System.Drawing.Size(72, 358);
             kPushLblLstProgInputs.TabIndex = 69;
             kPushLblLstProgInputs.selectedClick += new KMain.KControls.KPushLabelList.selectedClickHandler(kPushLblLstProgInputs_selectedClick);
+            kPushLblLstProgInputs.selectedRightClick += new KMain.KControls.KPushLabelList.selectedClickHandler(kPushLblLstProgInputs_selectedRightClick);
             // groupBox2
             groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top;
             groupBox2.BackColor = System.Drawing.Color.Transparent;

@@ -519,7 +519,7 @@ namespace Teltavex
 
         private void kComboDtailEnhance_SelectionChanged(object sender, string itemText)
         {
-            SetValueToDevice("DETAIL_ENANCE", kComboDtailEnhance.SelectedIndex.ToString());
+            SetValueToDevice("DETAIL_ENHANCE", kComboDtailEnhance.SelectedIndex.ToString());
         }
 
         private void kComboLuma_SelectionChanged(object sender, string itemText)

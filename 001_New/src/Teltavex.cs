@@ -96,6 +96,7 @@ namespace Teltavex
                 kPushLblLstProgInputs.setLabel(index, inputPropertiesDlg.InputLabel);
                 deviceController.GetSetup().Program.Inputs[index].IconFileName = inputPropertiesDlg.IconFileName;
                 deviceController.GetSetup().Program.Inputs[index].Label = inputPropertiesDlg.InputLabel;            
+                deviceController.saveUserData();
             }
             currOpenedDlg = null;
         }

@@ -239,7 +239,7 @@ namespace Teltavex
             if (ignoreEvents) return;
             refreshTimer.Stop();
             string[] args = new string[] {corner , xy, value};
-            connect.SendCommand( "GEOMETRY_DIAGONAL_PROJECTION", args, false );
+            prevProg.sendCommandByOutputType( dlgType, "GEOMETRY_DIAGONAL_PROJECTION", args, false );
             refreshTimer.Start();
         }
 

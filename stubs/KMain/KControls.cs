@@ -34,7 +34,7 @@ namespace KMain.KControls
         // Draws its own face: a plain button this low shows no text in the form's bold font under Mono.
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.Clear(Enabled ? BackColor : SystemColors.Control);
+            e.Graphics.Clear(BackColor.A == 255 || Parent == null ? BackColor : Parent.BackColor);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);

@@ -1,0 +1,141 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using KMain;
+using KMain.KControls;
+using Teltavex;
+using Xunit;
+
+namespace TeltavexTests
+{
+    // The main window's jobs, against the device stand-in.
+    public class MainWindowTests
+    {
+        private static bool Highlighted(KPushLabelList list, int index)
+        {
+            return App.Find<Button>(list, "input" + index).BackColor == Color.SeaGreen;
+        }
+
+        private static void ClickInput(App app, string list, int index)
+        {
+            app.OnUi(() => App.Find<Button>(app.Field<KPushLabelList>(list), "input" + index).PerformClick());
+        }
+
+        [Fact]
+        public void ConnectingLoadsTheDevicesValuesAndEnablesTheControls()
+        {
+            using (App app = new App("PREVIEW_INPUT 4", "PROGRAM_INPUT 6", "TRANSITION_MODE 1", "PROGRAM_PIP_TYPE 3"))
+            {
+                Assert.False(app.OnUi(() => app.Field<GroupBox>("groupBox1").Enabled));
+                app.Connect();
+                app.WaitUntil(() => Highlighted(app.Field<KPushLabelList>("kPushLblLstPrevInputs"), 4)
+                    && Highlighted(app.Field<KPushLabelList>("kPushLblLstProgInputs"), 6));
+                Assert.Equal("Swap", app.Setup.transitionMode);
+                Assert.True(app.OnUi(() => app.Field<KToggle>("kTogProgPicSplit").Selected));
+                Assert.True(app.OnUi(() => app.Field<KButton>("kBtnTake").Enabled));
+            }
+        }
+
+        [Fact]
+        public void APreviewInputSelectedReachesTheDeviceAndATakePutsItOnProgram()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                ClickInput(app, "kPushLblLstPrevInputs", 2);
+                app.WaitForAnswer("PREVIEW_INPUT 2");
+                Assert.True(app.OnUi(() => Highlighted(app.Field<KPushLabelList>("kPushLblLstPrevInputs"), 2)));
+
+                app.Post("kBtnTake_Click", null, null);
+                app.WaitUntil(() => Highlighted(app.Field<KPushLabelList>("kPushLblLstProgInputs"), 2));
+                Assert.Equal(2, app.Setup.Program.Input);
+            }
+        }
+
+        [Fact]
+        public void ASetupMemoryStoredChangedAndRecalledBringsBackItsValues()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                ClickInput(app, "kPushLblLstPrevInputs", 5);
+                app.WaitForAnswer("PREVIEW_INPUT 5");
+                ChooseMemory(app, "storeToolStripMenuItem_Click", 3);
+                app.WaitForAnswer("SETUP_STORE 4");
+
+                ClickInput(app, "kPushLblLstPrevInputs", 1);
+                app.WaitForAnswer("PREVIEW_INPUT 1");
+                ChooseMemory(app, "recallToolStripMenuItem_Click", 3);
+                app.WaitUntil(() => Highlighted(app.Field<KPushLabelList>("kPushLblLstPrevInputs"), 5));
+                Assert.Equal(5, app.Setup.Preview.Input);
+            }
+        }
+
+        private static void ChooseMemory(App app, string handler, int index)
+        {
+            app.Post(handler, null, null);
+            KListDlg dlg = app.WaitFor(() => app.Field<Form>("currOpenedDlg") as KListDlg);
+            app.OnUi(() =>
+            {
+                App.Find<RadioButton>(dlg, "item" + index).Checked = true;
+                App.Find<Button>(dlg, "okButton").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void FreezeBlankAndPipTypeReachTheDeviceAndShowOnTheView()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                app.Post("kTogSelectAction_selectedClick", app.Field<KToggle>("kTogPrevFreeze"));
+                app.Post("kTogSelectAction_selectedClick", app.Field<KToggle>("kTogProgBlank"));
+                app.Post("kTogPipType_selectedClick", app.Field<KToggle>("kTogPrevPIP"));
+                app.WaitForAnswer("PREVIEW_FREEZE 1");
+                app.WaitForAnswer("PROGRAM_BLANK 1");
+                app.WaitForAnswer("PREVIEW_PIP_TYPE 1");
+                app.WaitUntil(() => app.Field<KToggle>("kTogPrevPIP").Selected && !app.Field<KToggle>("kTogPrevNoPIP").Selected);
+                Assert.Equal(DeviceSetup.BoolState.YES, app.Setup.Preview.Windows[0].Freeze);
+                Assert.Equal(DeviceSetup.BoolState.YES, app.Setup.Program.Windows[0].Blank);
+                Assert.True(app.OnUi(() => app.Field<WindowsManager.WindowManager>("windowManagerPrev").Controls["CH 2"].Visible));
+            }
+        }
+
+        [Fact]
+        public void ThePipFrameColorAndSwitchReachTheDevice()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                app.Post("pipFrameColorToolStripMenuItem_Click", app.Field<object>("programPIPFrameRedToolStripMenuItem"), null);
+                app.Post("pipFrameOffOnToolStripMenuItem_Click", app.Field<object>("previewPIPFrameOnToolStripMenuItem"), null);
+                app.WaitForAnswer("PROGRAM_PIP_FRAME_COLOR 2");
+                app.WaitForAnswer("PREVIEW_PIP_FRAME 1");
+            }
+        }
+
+        [Fact]
+        public void AnInputLabelIsKeptAcrossARestart()
+        {
+            using (App app = new App())
+            {
+                // A right click on the program list's third input.
+                Button input = app.OnUi(() => App.Find<Button>(app.Field<KPushLabelList>("kPushLblLstProgInputs"), "input2"));
+                MethodInfo onMouseUp = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                input.BeginInvoke((MethodInvoker)delegate { onMouseUp.Invoke(input, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) }); });
+                InputPropertiesForm dlg = app.WaitFor(() => app.Field<Form>("currOpenedDlg") as InputPropertiesForm);
+                app.OnUi(() =>
+                {
+                    App.Find<TextBox>(dlg, "labelTextBox").Text = "Camera";
+                    App.Find<Button>(dlg, "okButton").PerformClick();
+                });
+                app.WaitUntil(() => app.Field<KPushLabelList>("kPushLblLstProgInputs").getLabel(2) == "Camera");
+
+                app.CloseForm();
+                app.StartForm();
+                Assert.Equal("Camera", app.OnUi(() => app.Field<KPushLabelList>("kPushLblLstProgInputs").getLabel(2)));
+                Assert.Equal("Label 3", app.OnUi(() => app.Field<KPushLabelList>("kPushLblLstPrevInputs").getLabel(2)));
+            }
+        }
+    }
+}

@@ -102,6 +102,32 @@ namespace TeltavexTests
         }
 
         [Fact]
+        public void APipWindowTheUserMovesGoesToTheDevice()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                app.Post("kTogPipType_selectedClick", app.Field<KToggle>("kTogPrevPIP"));
+                app.WaitForAnswer("PREVIEW_PIP_TYPE 1");
+                WindowsManager.WindowManager view = app.Field<WindowsManager.WindowManager>("windowManagerPrev");
+                Panel pip = app.OnUi(() => (Panel)view.Controls["CH 2"]);
+                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo onMouseUp = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                app.OnUi(() =>
+                {
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    onMouseDown.Invoke(pip, new object[] { click });
+                    onMouseUp.Invoke(pip, new object[] { click });
+                });
+                Point position = app.OnUi(() => view.getWindowsLocation(1));
+                Size size = app.OnUi(() => view.getWindowsSize(1));
+                app.WaitForAnswer("PREVIEW_PIP_POSITION " + position.X + " " + position.Y);
+                app.WaitForAnswer("PREVIEW_PIP_SIZE " + size.Width + " " + size.Height);
+                Assert.Equal(position, app.Setup.Preview.Windows[1].Position);
+            }
+        }
+
+        [Fact]
         public void ThePipFrameColorAndSwitchReachTheDevice()
         {
             using (App app = new App())

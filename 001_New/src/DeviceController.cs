@@ -384,7 +384,6 @@ namespace Teltavex
                         }
                     });
                     break;
-                case "TBAR_POSITION": setup.tbarVal = value; break;
                 case "TRANSITION_SPEED": setup.TransitionSpeed = value; break;
                 case "TRANSITION_DAMPING": setup.TransitionDamping = value; break;
                 case "EFFECT_DIAGONAL_OPTION": setup.TransitionDiagonalOption = value; break;
@@ -431,11 +430,11 @@ namespace Teltavex
                     int y = value;
                     if (command == "PIP_POSITION")
                     {
-                        outPar.Windows[1].Position = outPar.PipPosition = new Point(x, y);
+                        outPar.Windows[1].Position = new Point(x, y);
                     }
                     else
                     {
-                        outPar.Windows[1].Size = outPar.PipSize = new Size(x, y);
+                        outPar.Windows[1].Size = new Size(x, y);
                     }
                     invokeOnView(delegate { showPIPWindow(outType); });
                     break;
@@ -455,7 +454,6 @@ namespace Teltavex
                 case "OUTPUT_RESOUTION":
                     outPar.OutputResolutionIndex = value;
                     break;
-                case "OVERSCAN": outPar.Overscan = value; break;
                 case "BRIGHTNESS": outPar.Image_Brightness = value; break;
                 case "CONTRAST": outPar.Image_Contrast = value; break;
                 case "COLOR": outPar.Image_Color = value; break;

@@ -59,6 +59,7 @@ namespace Teltavex
 
         private static readonly string userDataFile = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VP-747 Controller", "UserData.xml");
+        private static readonly XmlSerializer userDataSerializer = new XmlSerializer(typeof(List<List<DeviceSetup.Input>>));
 
         private Connection connection;
         private PrevProg prevProg;
@@ -104,7 +105,7 @@ namespace Teltavex
             }
             using (StreamReader reader = new StreamReader(userDataFile))
             {
-                List<List<DeviceSetup.Input>> inputs = (List<List<DeviceSetup.Input>>)new XmlSerializer(typeof(List<List<DeviceSetup.Input>>)).Deserialize(reader);
+                List<List<DeviceSetup.Input>> inputs = (List<List<DeviceSetup.Input>>)userDataSerializer.Deserialize(reader);
                 setup.Preview.Inputs = inputs[0];
                 setup.Program.Inputs = inputs[1];
             }
@@ -116,7 +117,7 @@ namespace Teltavex
             using (StreamWriter writer = new StreamWriter(userDataFile))
             {
                 List<List<DeviceSetup.Input>> inputs = new List<List<DeviceSetup.Input>>() { setup.Preview.Inputs, setup.Program.Inputs };
-                new XmlSerializer(typeof(List<List<DeviceSetup.Input>>)).Serialize(writer, inputs);
+                userDataSerializer.Serialize(writer, inputs);
             }
         }
 

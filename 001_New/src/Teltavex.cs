@@ -995,7 +995,7 @@ namespace Teltavex
 
         private void setCursorDefault(object sender, RunWorkerCompletedEventArgs e)
         {
-            enableControls(true);
+            enableControls(currentConnection != null && currentConnection.isConnected());
             EndSandClock();
             Cursor = Cursors.Default;
         }
@@ -1088,7 +1088,7 @@ namespace Teltavex
                         disconnect();
                         return;
                     }
-                    kBtnRefresh_Click(null, null);
+                    deviceController.RefreshView();
                     reqTimer.Reset();
                     reqTimer.Start();
                     reqTimes++;

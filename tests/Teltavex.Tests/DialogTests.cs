@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using KComm.Dialogs;
 using KMain;
 using KMain.KControls;
 using Teltavex;
@@ -178,6 +181,41 @@ namespace TeltavexTests
                 using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
                 {
                 }
+            }
+        }
+
+        [Fact]
+        public void ADeviceThatNeverAnswersBringsOneCommunicationErrorMessage()
+        {
+            using (App app = new App())
+            {
+                // A device that is switched on but silent: it takes the connection and answers nothing.
+                TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+                silent.Start();
+                app.Post("kBtnConnect_Click", null, EventArgs.Empty);
+                ConnectionDlg connectionDlg = app.WaitFor(() => Application.OpenForms.OfType<ConnectionDlg>().FirstOrDefault());
+                app.OnUi(() =>
+                {
+                    App.Find<TextBox>(connectionDlg, "txtPort").Text = ((IPEndPoint)silent.LocalEndpoint).Port.ToString();
+                    App.Find<Button>(connectionDlg, "btnConnect").PerformClick();
+                });
+                Func<ConfirmDialog[]> errors = () => Application.OpenForms.OfType<ConfirmDialog>()
+                    .Where(dlg => App.Find<Label>(dlg, "textLabel").Text == "There was an error while\n communicating with the device.").ToArray();
+                app.WaitFor(() => errors().FirstOrDefault());
+                app.WaitUntil(() => app.Field<KButton>("kBtnConnect").ButtonText == "Connect");
+                Assert.Single(app.OnUi(errors));
+                // OK on each message, as often as it takes: a message shown by the worker thread closes on the next one.
+                app.WaitUntil(() =>
+                {
+                    foreach (ConfirmDialog dlg in Application.OpenForms.OfType<ConfirmDialog>().ToArray())
+                    {
+                        dlg.BeginInvoke((MethodInvoker)delegate { App.Find<Button>(dlg, "okButton").PerformClick(); });
+                    }
+                    return !Application.OpenForms.OfType<ConfirmDialog>().Any();
+                });
+                app.WaitUntil(() => app.Form.Cursor == Cursors.Default);
+                Assert.False(app.OnUi(() => app.Field<GroupBox>("groupBox1").Enabled));
+                silent.Stop();
             }
         }
     }

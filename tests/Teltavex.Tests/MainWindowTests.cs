@@ -141,6 +141,40 @@ namespace TeltavexTests
         }
 
         [Fact]
+        public void TheDisplayMenusChoicesReachTheDevice()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                app.Post("modeset1_Click", app.Field<object>("modeset11"), null);
+                app.Post("modeset2_Click", app.Field<object>("modeset20"), null);
+                app.Post("modeset3_Click", app.Field<object>("modeset31"), null);
+                app.Post("AutoImageToolStripMenuItem_Click", app.Field<object>("AutoImgAutoToolStripMenuItem"), null);
+                app.Post("hdcpToolStripMenuItem_Click", app.Field<object>("hdcpFollowInputToolStripMenuItem"), null);
+                app.Post("lowLatencyToolStripMenuItem_Click", app.Field<object>("lowLatencyOnToolStripMenuItem"), null);
+                app.WaitForAnswer("SELECT_MODE1 1");
+                app.WaitForAnswer("SELECT_MODE2 0");
+                app.WaitForAnswer("SELECT_MODE3 1");
+                app.WaitForAnswer("AUTO_IMAGE_MODE 1");
+                app.WaitForAnswer("SETTING_HDCP 1");
+                app.WaitForAnswer("LOW_LATENCY_MODE 1");
+            }
+        }
+
+        [Fact]
+        public void TheAboutBoxShowsTheVersionAndTheReleaseDate()
+        {
+            using (App app = new App())
+            {
+                About about = app.OpenDialog<About>("aboutToolStripMenuItem_Click", "aboutToolStripMenuItem");
+                string[] lines = app.OnUi(() => App.Find<Label>(about, "aboutLabel").Text).Split('\n');
+                Assert.Equal("Version 4.0.4401.24526", lines[1].Trim());
+                Assert.Equal("Release date 19/01/2012", lines[2].Trim());
+                app.OnUi(() => about.Close());
+            }
+        }
+
+        [Fact]
         public void AnInputLabelIsKeptAcrossARestart()
         {
             using (App app = new App())

@@ -110,13 +110,7 @@ namespace TeltavexTests
         // Connects through the Connect button and its dialog, as a user does, and waits for the controls.
         public void Connect()
         {
-            Post("kBtnConnect_Click", null, EventArgs.Empty);
-            ConnectionDlg dlg = WaitFor(() => Application.OpenForms.OfType<ConnectionDlg>().FirstOrDefault());
-            OnUi(() =>
-            {
-                Find<TextBox>(dlg, "txtPort").Text = Port.ToString();
-                Find<Button>(dlg, "btnConnect").PerformClick();
-            });
+            ClickConnect(Port);
             Connection connection = WaitFor(() => Field<Connection>("currentConnection"));
             connection.protocol.dataReceived += (name, pars) =>
             {
@@ -126,6 +120,18 @@ namespace TeltavexTests
                 }
             };
             WaitUntil(() => Field<GroupBox>("groupBox1").Enabled);
+        }
+
+        // The Connect button and its dialog's Connect, to 127.0.0.1 and this port.
+        public void ClickConnect(int port)
+        {
+            Post("kBtnConnect_Click", null, EventArgs.Empty);
+            ConnectionDlg dlg = WaitFor(() => Application.OpenForms.OfType<ConnectionDlg>().FirstOrDefault());
+            OnUi(() =>
+            {
+                Find<TextBox>(dlg, "txtPort").Text = port.ToString();
+                Find<Button>(dlg, "btnConnect").PerformClick();
+            });
         }
 
         public DeviceSetup Setup

@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
-using KComm.Dialogs;
 using KMain;
 using KMain.KControls;
 using Teltavex;
@@ -192,13 +191,7 @@ namespace TeltavexTests
                 // A device that is switched on but silent: it takes the connection and answers nothing.
                 TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
                 silent.Start();
-                app.Post("kBtnConnect_Click", null, EventArgs.Empty);
-                ConnectionDlg connectionDlg = app.WaitFor(() => Application.OpenForms.OfType<ConnectionDlg>().FirstOrDefault());
-                app.OnUi(() =>
-                {
-                    App.Find<TextBox>(connectionDlg, "txtPort").Text = ((IPEndPoint)silent.LocalEndpoint).Port.ToString();
-                    App.Find<Button>(connectionDlg, "btnConnect").PerformClick();
-                });
+                app.ClickConnect(((IPEndPoint)silent.LocalEndpoint).Port);
                 Func<ConfirmDialog[]> errors = () => Application.OpenForms.OfType<ConfirmDialog>()
                     .Where(dlg => App.Find<Label>(dlg, "textLabel").Text == "There was an error while\n communicating with the device.").ToArray();
                 app.WaitFor(() => errors().FirstOrDefault());

@@ -28,7 +28,7 @@ namespace WindowManagerTests
 
     public class WindowManagerTests
     {
-        // A 320x192 view of a 1920x1080 output with two windows, "CH 1" and "CH 2".
+        // A 320x192 view of a 1920x1080 output with two windows, "CH 1" and "CH 2", and no event handler.
         private static WindowsManager.WindowManager TwoWindows()
         {
             var manager = new WindowsManager.WindowManager();
@@ -36,7 +36,6 @@ namespace WindowManagerTests
             manager.setOutputSize(1920, 1080);
             manager.addPanel();
             manager.addPanel();
-            manager.SettingsChanged += () => { };
             return manager;
         }
 
@@ -94,6 +93,111 @@ namespace WindowManagerTests
             Assert.Equal(Color.Black, window.BackColor);
             manager.setPanelBlank(0, false);
             Assert.Equal(colour, window.BackColor);
+        }
+
+        [Fact]
+        public void TheZoomPanelEnlargesAndPaintsWithTwoWindowsAndNoZoomHandler()
+        {
+            var manager = TwoWindows();
+            manager.addZoomPanel();
+            manager.ShowZoomPanel(true);
+            manager.ShowEnlargedZoomPanel();
+            Assert.True(manager.IsZoomed());
+            Control enlarged = manager.Controls.OfType<Panel>().Single(panel => panel.Size == manager.Size);
+            using (var bitmap = new Bitmap(enlarged.Width, enlarged.Height))
+            {
+                enlarged.DrawToBitmap(bitmap, new Rectangle(0, 0, enlarged.Width, enlarged.Height));
+            }
+        }
+
+        [Fact]
+        public void AZoomLevelAtTheMaximumDrawsTheZoomGrid()
+        {
+            var manager = TwoWindows();
+            manager.full();
+            manager.MaxWindowZoomLevel = 2;
+            manager.SingleWindowZoomMode = true;
+            manager.SetZoomLevel(0, 2);
+            Assert.True(PixelsOffBackColor(manager.Controls["CH 1"]) > 0);
+        }
+
+        [Fact]
+        public void MoreThanTenWindowsAreAddedOnceTheMaximumIsRaised()
+        {
+            var manager = TwoWindows();
+            manager.MaxNumOfPanels = 12;
+            for (int i = 2; i < 12; i++)
+            {
+                manager.addPanel();
+            }
+            Assert.NotNull(manager.Controls["CH 12"]);
+            var layers = new LayerManager();
+            layers.MaxNumOfPanels = 12;
+            for (int i = 0; i < 12; i++)
+            {
+                layers.addPanel(new Size(20, 20), new Point(20 * i, 0));
+            }
+            Assert.NotNull(layers.Controls["CH 12"]);
+        }
+
+        [Fact]
+        public void FullyOrderedWindowsReorderedKeepTheLoadingAndZoomPanels()
+        {
+            var manager = TwoWindows();
+            manager.addZoomPanel();
+            manager.FullyOrdered = true;
+            manager.OrderPanels(0);
+            Assert.NotNull(manager.Controls["pn_loading"]);
+            Assert.Equal(5, manager.Controls.Count);
+        }
+
+        [Fact]
+        public void AWindowWithAnImageShowsTheImageAlone()
+        {
+            var manager = TwoWindows();
+            manager.split();
+            using (var red = new Bitmap(4, 4))
+            {
+                using (Graphics graphics = Graphics.FromImage(red))
+                {
+                    graphics.Clear(Color.Red);
+                }
+                manager.setImage(0, red);
+                manager.freeze(false, "");
+                Control second = manager.Controls["CH 2"];
+                second.DrawToBitmap(new Bitmap(second.Width, second.Height), new Rectangle(0, 0, second.Width, second.Height));
+                Control first = manager.Controls["CH 1"];
+                using (var bitmap = new Bitmap(first.Width, first.Height))
+                {
+                    first.DrawToBitmap(bitmap, new Rectangle(0, 0, first.Width, first.Height));
+                    Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(40, 40).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void ViewsGrownAfterTheirFirstPaintAreDrawnWhole()
+        {
+            var manager = TwoWindows();
+            manager.full();
+            Control window = manager.Controls["CH 1"];
+            window.DrawToBitmap(new Bitmap(window.Width, window.Height), new Rectangle(0, 0, window.Width, window.Height));
+            manager.Size = new Size(640, 384);
+            using (var bitmap = new Bitmap(window.Width, window.Height))
+            {
+                window.DrawToBitmap(bitmap, new Rectangle(0, 0, window.Width, window.Height));
+                // The window's frame at its right edge.
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(window.Width - 2, window.Height / 2).ToArgb());
+            }
+            var zoom = new ZoomManager();
+            zoom.Size = new Size(100, 100);
+            zoom.DrawToBitmap(new Bitmap(100, 100), new Rectangle(0, 0, 100, 100));
+            zoom.Size = new Size(300, 200);
+            using (var bitmap = new Bitmap(300, 200))
+            {
+                zoom.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 200));
+                Assert.Equal(Color.DarkGreen.ToArgb(), bitmap.GetPixel(290, 190).ToArgb());
+            }
         }
 
         // Pixels of the window as drawn, away from its frame and name, that are not its back colour.

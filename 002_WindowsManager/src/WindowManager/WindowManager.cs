@@ -210,7 +210,38 @@ namespace WindowsManager
         public int MaxNumOfPanels
         {
             get { return maxNumOfPanels; }
-            set { maxNumOfPanels = value; }
+            set
+            {
+                // The arrays grow to the new maximum; the new windows get the constructor's defaults.
+                int oldLength = panels.Length;
+                int length = Math.Max(value, oldLength);
+                Array.Resize(ref panels, length);
+                Array.Resize(ref sizeChanged, length);
+                Array.Resize(ref movable, length);
+                Array.Resize(ref resizableH, length);
+                Array.Resize(ref resizableHMaxSize, length);
+                Array.Resize(ref resizableW, length);
+                Array.Resize(ref isFreezed, length);
+                Array.Resize(ref zoomLevel, length);
+                Array.Resize(ref zoomPosition, length);
+                Array.Resize(ref locationChanged, length);
+                Array.Resize(ref realSize, length);
+                Array.Resize(ref realLocation, length);
+                Array.Resize(ref image, length);
+                for (int i = oldLength; i < length; i++)
+                {
+                    zoomLevel[i] = 1;
+                    sizeChanged[i] = true;
+                    locationChanged[i] = true;
+                    movable[i] = true;
+                    resizableH[i] = true;
+                    resizableHMaxSize[i] = 1.0F;
+                    resizableW[i] = true;
+                    realSize[i] = new Size(50, 50);
+                    realLocation[i] = new Point(10, 10);
+                }
+                maxNumOfPanels = value;
+            }
         }
         ///
         ///Número máximo de vezes que o time out da janela de loaging vai ser executado
@@ -361,7 +392,7 @@ namespace WindowsManager
 
         public void SetZoomLevel(int panel, int level)
         {
-            if (level > 0 && level < maxWindowZoomLevel)
+            if (level > 0 && level <= maxWindowZoomLevel)
             {
                 zoomLevel[panel] = level;
                 panels[panel].Invalidate();
@@ -516,7 +547,7 @@ namespace WindowsManager
 
         private void enlargedZoomPanel_Paint(Object sender, PaintEventArgs e)
         {
-            if (_enlargedZoomBackBuffer == null)
+            if (_enlargedZoomBackBuffer == null || _enlargedZoomBackBuffer.Size != this.ClientSize)
             {
                 _enlargedZoomBackBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
@@ -527,7 +558,7 @@ namespace WindowsManager
             for (int i = 0; i < 5; i++)
             {
                 Int32 index = 3 - i;
-                if (index == actualPanelIndex)
+                if (index == actualPanelIndex || index >= panelCount)
                 {
                     continue;
                 }
@@ -564,7 +595,7 @@ namespace WindowsManager
 
         private void zoomPanel_Paint(Object sender, PaintEventArgs e)
         {
-            if (_zoomBackBuffer == null)
+            if (_zoomBackBuffer == null || _zoomBackBuffer.Size != this.ClientSize)
             {
                 _zoomBackBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
@@ -591,12 +622,13 @@ namespace WindowsManager
         {
             if (ZoomMode)
                 return;
-            if (_backBuffer == null)
+            if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
             {
                 _backBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }
             Graphics gra = Graphics.FromImage(_backBuffer);
+            gra.Clear(Color.Transparent);
             actualPanel = (Panel)sender;
             int panelNumber = (int)(actualPanel.Tag);
             if (image[panelNumber] == null)
@@ -673,7 +705,8 @@ namespace WindowsManager
             for (var j = 0; j < 4; j++)
             {
                 actualPanelIndex = j;
-                SettingsChanged();
+                if (SettingsChanged != null)
+                    SettingsChanged();
             }
             actualPanelIndex = selectedWindow;
             if (ChannelChanged != null)
@@ -694,7 +727,8 @@ namespace WindowsManager
             for (int j = 0; j < 2; j++)
             {
                 actualPanelIndex = j;
-                SettingsChanged();
+                if (SettingsChanged != null)
+                    SettingsChanged();
             }
             actualPanelIndex = selectedWindow;
             if (ChannelChanged != null)
@@ -715,7 +749,8 @@ namespace WindowsManager
             for (int j = 0; j < 2; j++)
             {
                 actualPanelIndex = j;
-                SettingsChanged();
+                if (SettingsChanged != null)
+                    SettingsChanged();
             }
             actualPanelIndex = selectedWindow;
             if (ChannelChanged != null)
@@ -738,7 +773,8 @@ namespace WindowsManager
             for (int j = 0; j < 2; j++)
             {
                 actualPanelIndex = j;
-                SettingsChanged();
+                if (SettingsChanged != null)
+                    SettingsChanged();
             }
             actualPanelIndex = selectedWindow;
             if (ChannelChanged != null)
@@ -756,7 +792,8 @@ namespace WindowsManager
             for (int j = 0; j < 6; j++)
             {
                 actualPanelIndex = j;
-                SettingsChanged();
+                if (SettingsChanged != null)
+                    SettingsChanged();
             }
             actualPanelIndex = selectedWindow;
             if (ChannelChanged != null)
@@ -770,7 +807,8 @@ namespace WindowsManager
             showPanel(true, actualPanelIndex);
             setWindowLocation(actualPanelIndex, 0, 0);
             setWindowSize(actualPanelIndex, outputSize.Width, outputSize.Height);
-            SettingsChanged();
+            if (SettingsChanged != null)
+                SettingsChanged();
         }
 
         //##################################################################
@@ -817,7 +855,8 @@ namespace WindowsManager
             {
                 enlargedZoomPanel.Hide();
                 ShowZoomPanel(false);
-                ZoomChanged();
+                if (ZoomChanged != null)
+                    ZoomChanged();
             }
         }
 
@@ -863,7 +902,8 @@ namespace WindowsManager
         private void enlargedZoomPanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             enlargedZoomPanel.Hide();
-            ZoomChanged();
+            if (ZoomChanged != null)
+                ZoomChanged();
 
         }
 
@@ -873,7 +913,8 @@ namespace WindowsManager
             enlargedZoomPanel.BringToFront();
             enlargedZoomPanel.Show();
             enlargedZoomPanel.Invalidate();
-            ZoomChanged();
+            if (ZoomChanged != null)
+                ZoomChanged();
         }
 
         private void zoomPanel_MouseDown(Object sender, MouseEventArgs e)
@@ -1382,7 +1423,11 @@ namespace WindowsManager
         private void rearrangePanelsInOrder()
         {
             GraphicsUtils.SuspendDrawing(this, true);
-            Controls.Clear();
+            // Only the panels are taken out; the loading and zoom panels stay.
+            for (int i = 0; i < panelCount; i++)
+            {
+                Controls.Remove(panels[i]);
+            }
             for (int i = panelCount - 1; i >= 0; --i)
             {
                 this.Controls.Add(panels[panelsOrder[i]]);

@@ -205,7 +205,15 @@ namespace WindowsManager
         public int MaxNumOfPanels
         {
             get {return maxNumOfPanels;}
-            set { maxNumOfPanels = value;}
+            set
+            {
+                // The arrays grow to the new maximum.
+                int length = Math.Max(value, panels.Length);
+                Array.Resize(ref panels, length);
+                Array.Resize(ref panelsWindow, length);
+                Array.Resize(ref panelsPermLocation, length);
+                maxNumOfPanels = value;
+            }
         }
 
 		[Category("Layer Manager")]
@@ -356,7 +364,7 @@ namespace WindowsManager
 		private void LayerManager_Paint(object sender, PaintEventArgs e)
 		{
 				
-		    if (_backBuffer == null)
+		    if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
         	{
             	_backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }

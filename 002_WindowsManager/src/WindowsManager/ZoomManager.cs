@@ -106,7 +106,7 @@ namespace WindowsManager
 
         private void ZoomManager_Paint(object sender, PaintEventArgs e)
         {
-            if (_backBuffer == null)
+            if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
             {
                 _backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }

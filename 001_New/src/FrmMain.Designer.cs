@@ -207,13 +207,14 @@ namespace Teltavex
             panelLockToolStripMenuItem.Name = "panelLockToolStripMenuItem";
             panelLockToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             panelLockToolStripMenuItem.Text = "Panel Lock";
-            panelLockToolStripMenuItem.Click += new System.EventHandler(panelLockToolStripMenuItem_Click_1);
             panelLockOffToolStripMenuItem.Name = "panelLockOffToolStripMenuItem";
             panelLockOffToolStripMenuItem.Size = new System.Drawing.Size(90, 22);
             panelLockOffToolStripMenuItem.Text = "Off";
+            panelLockOffToolStripMenuItem.Click += new System.EventHandler(panelLockToolStripMenuItem_Click_1);
             panelLockOnToolStripMenuItem.Name = "panelLockOnToolStripMenuItem";
             panelLockOnToolStripMenuItem.Size = new System.Drawing.Size(90, 22);
             panelLockOnToolStripMenuItem.Text = "On";
+            panelLockOnToolStripMenuItem.Click += new System.EventHandler(panelLockToolStripMenuItem_Click_1);
             panelSaveLockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 panelSaveLockOffToolStripMenuItem,
                 panelSaveLockOnToolStripMenuItem});

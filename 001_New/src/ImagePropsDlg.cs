@@ -115,7 +115,8 @@ namespace Teltavex
         private void setCursorDefault(object sender, RunWorkerCompletedEventArgs e)
         {
             connect.CycleSender.setSendInterval(5000);
-            refreshTimer.Start();
+            if (Visible)
+                refreshTimer.Start();
         }
 
         void clearValues()
@@ -145,7 +146,8 @@ namespace Teltavex
         void waitLoop(object sender, DoWorkEventArgs e)
         {
             DeviceSetup.OutputParameters p = prevProg.getOutputSetupByOutputType(dlgType);
-            while (true)
+            DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
+            while (IsHandleCreated && DateTime.Now < waitEnd)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 

@@ -256,7 +256,8 @@ namespace Teltavex
         private void waitLoop(object sender, DoWorkEventArgs e)
         {
             DeviceSetup.OutputParameters p = prevProg.getOutputSetupByOutputType(dlgType);
-            while (!IsDisposed)
+            DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
+            while (!IsDisposed && DateTime.Now < waitEnd)
             {
                 if (p.Input_Type > -600 && p.Input_VideoStandard > -600 && p.Input_HPosition > -600
                     && p.Input_VPosition > -600 && p.Input_Frequency > -600 && p.Input_Phase > -600)

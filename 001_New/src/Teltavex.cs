@@ -1080,12 +1080,15 @@ namespace Teltavex
                 {
                     return;
                 }
-                if (reqTimer.ElapsedMilliseconds > 15)
+                if (reqTimer.ElapsedMilliseconds > 1000)
                 {
                     if (reqTimes == 2)
                     {
-                        showErrorDialog("There was an error while\n communicating with the device.");
-                        disconnect();
+                        Invoke((MethodInvoker)delegate
+                        {
+                            showErrorDialog("There was an error while\n communicating with the device.");
+                            disconnect();
+                        });
                         return;
                     }
                     deviceController.RefreshView();

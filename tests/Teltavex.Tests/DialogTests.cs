@@ -197,7 +197,9 @@ namespace TeltavexTests
                 app.WaitFor(() => errors().FirstOrDefault());
                 app.WaitUntil(() => app.Field<KButton>("kBtnConnect").ButtonText == "Connect");
                 Assert.Single(app.OnUi(errors));
-                // OK on each message, as often as it takes: a message shown by the worker thread closes on the next one.
+                // The message is the UI thread's.
+                Assert.False(app.OnUi(() => errors()[0].InvokeRequired));
+                // OK on each message, the connection lost one too.
                 app.WaitUntil(() =>
                 {
                     foreach (ConfirmDialog dlg in Application.OpenForms.OfType<ConfirmDialog>().ToArray())
@@ -209,6 +211,47 @@ namespace TeltavexTests
                 app.WaitUntil(() => app.Form.Cursor == Cursors.Default);
                 Assert.False(app.OnUi(() => app.Field<GroupBox>("groupBox1").Enabled));
                 silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void ADeviceThatTakesTwoSecondsToAnswerStaysConnected()
+        {
+            using (App app = new App())
+            {
+                using (System.Diagnostics.Process.Start("kill", "-STOP " + app.Device.Id))
+                {
+                }
+                app.ClickConnect(App.Port);
+                app.WaitUntil(() => app.Form.IsAsyncBusy);
+                System.Threading.Thread.Sleep(2000);
+                using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
+                {
+                }
+                app.WaitUntil(() => app.Field<GroupBox>("groupBox1").Enabled);
+                Assert.Equal("Disconnect", app.OnUi(() => app.Field<KButton>("kBtnConnect").ButtonText));
+                Assert.Empty(app.OnUi(() => Application.OpenForms.OfType<ConfirmDialog>().ToArray()));
+            }
+        }
+
+        [Fact]
+        public void ADialogWhoseValuesNeverComeStopsWaitingWhenItsSandClockEnds()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                using (System.Diagnostics.Process.Start("kill", "-STOP " + app.Device.Id))
+                {
+                }
+                ScalePropsDlg dlg = app.OpenDialog<ScalePropsDlg>("scalePropertiesMenuItem_Click", "programScalePropertiesMenuItem");
+                ConfirmDialog lost = app.WaitFor(() => Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault());
+                app.OnUi(() => App.Find<Button>(lost, "okButton").PerformClick());
+                // The wait ends after the sand clock's 20 s, and the refresh timer starts.
+                app.WaitUntil(() => App.FieldOf<Timer>(dlg, "refreshTimer").Enabled);
+                app.OnUi(() => dlg.Close());
+                using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
+                {
+                }
             }
         }
     }

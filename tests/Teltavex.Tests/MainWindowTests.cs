@@ -162,6 +162,19 @@ namespace TeltavexTests
         }
 
         [Fact]
+        public void ThePanelLockChoicesReachTheDevice()
+        {
+            using (App app = new App())
+            {
+                app.Connect();
+                app.OnUi(() => app.Field<ToolStripMenuItem>("panelLockOnToolStripMenuItem").PerformClick());
+                app.WaitForAnswer("PANEL_LOCK 1");
+                app.OnUi(() => app.Field<ToolStripMenuItem>("panelLockOffToolStripMenuItem").PerformClick());
+                app.WaitForAnswer("PANEL_LOCK 0");
+            }
+        }
+
+        [Fact]
         public void TheAboutBoxShowsTheVersionAndTheReleaseDate()
         {
             using (App app = new App())

@@ -290,7 +290,8 @@ namespace Teltavex
 
         private void waitLoop(object sender, DoWorkEventArgs e)
         {
-            while (true)
+            DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
+            while (IsHandleCreated && DateTime.Now < waitEnd)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 

@@ -479,7 +479,8 @@ namespace Teltavex
 
 		private void setCursorDefault(object sender, RunWorkerCompletedEventArgs e)
 		{
-			this.refreshTimer.Start();
+			if (this.Visible)
+				this.refreshTimer.Start();
 		}
 
 		private void clearValues()
@@ -497,7 +498,8 @@ namespace Teltavex
 
 		private void waitLoop(object sender, DoWorkEventArgs e)
 		{
-			while (true)
+			DateTime waitEnd = DateTime.Now.AddMilliseconds(20000);
+			while (this.IsHandleCreated && DateTime.Now < waitEnd)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				int num = 0;

@@ -569,7 +569,8 @@ namespace Teltavex
         }
         private void setCursorDefault(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.refreshTimer.Start();
+            if (this.Visible)
+                this.refreshTimer.Start();
         }
         private void clearValues()
         {
@@ -585,7 +586,8 @@ namespace Teltavex
         private void waitLoop(object sender, DoWorkEventArgs e)
         {
             DeviceSetup.OutputParameters oParam = this.prevProg.getOutputSetupByOutputType(dlgType);
-            while (true)
+            DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
+            while (IsHandleCreated && DateTime.Now < waitEnd)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int count = 0;

@@ -93,7 +93,8 @@ namespace Teltavex
         }
         void setCursorDefault(object sender, RunWorkerCompletedEventArgs e)
         {
-            refreshTimer.Start();
+            if (Visible)
+                refreshTimer.Start();
         }
 
         private void clearValues()
@@ -118,7 +119,8 @@ namespace Teltavex
         private void waitLoop(object sender, DoWorkEventArgs e)
         {
             DeviceSetup.OutputParameters output = prevProg.getOutputSetupByOutputType( dlgType );
-            while (true)
+            DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
+            while (IsHandleCreated && DateTime.Now < waitEnd)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int waitCount = 0;

@@ -134,6 +134,15 @@ namespace TeltavexTests
             });
         }
 
+        // Stops or resumes the device stand-in: a device that stops answering, then answers again.
+        public void PauseDevice(bool pause)
+        {
+            using (Process kill = Process.Start("kill", (pause ? "-STOP " : "-CONT ") + Device.Id))
+            {
+                kill.WaitForExit();
+            }
+        }
+
         public DeviceSetup Setup
         {
             get { return Field<DeviceController>("deviceController").GetSetup(); }

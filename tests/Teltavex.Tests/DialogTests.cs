@@ -170,16 +170,12 @@ namespace TeltavexTests
             using (App app = new App())
             {
                 app.Connect();
-                using (System.Diagnostics.Process.Start("kill", "-STOP " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(true);
                 ConfirmDialog dlg = app.WaitFor(() => Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault());
                 Assert.Equal("Connection with the device was lost!", app.OnUi(() => App.Find<Label>(dlg, "textLabel").Text));
                 Assert.Equal("Connect", app.OnUi(() => app.Field<KButton>("kBtnConnect").ButtonText));
                 app.OnUi(() => App.Find<Button>(dlg, "okButton").PerformClick());
-                using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(false);
             }
         }
 
@@ -219,15 +215,11 @@ namespace TeltavexTests
         {
             using (App app = new App())
             {
-                using (System.Diagnostics.Process.Start("kill", "-STOP " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(true);
                 app.ClickConnect(App.Port);
                 app.WaitUntil(() => app.Form.IsAsyncBusy);
                 System.Threading.Thread.Sleep(2000);
-                using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(false);
                 app.WaitUntil(() => app.Field<GroupBox>("groupBox1").Enabled);
                 Assert.Equal("Disconnect", app.OnUi(() => app.Field<KButton>("kBtnConnect").ButtonText));
                 Assert.Empty(app.OnUi(() => Application.OpenForms.OfType<ConfirmDialog>().ToArray()));
@@ -240,18 +232,14 @@ namespace TeltavexTests
             using (App app = new App())
             {
                 app.Connect();
-                using (System.Diagnostics.Process.Start("kill", "-STOP " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(true);
                 ScalePropsDlg dlg = app.OpenDialog<ScalePropsDlg>("scalePropertiesMenuItem_Click", "programScalePropertiesMenuItem");
                 ConfirmDialog lost = app.WaitFor(() => Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault());
                 app.OnUi(() => App.Find<Button>(lost, "okButton").PerformClick());
                 // The wait ends after the sand clock's 20 s, and the refresh timer starts.
                 app.WaitUntil(() => App.FieldOf<Timer>(dlg, "refreshTimer").Enabled);
                 app.OnUi(() => dlg.Close());
-                using (System.Diagnostics.Process.Start("kill", "-CONT " + app.Device.Id))
-                {
-                }
+                app.PauseDevice(false);
             }
         }
     }

@@ -549,6 +549,8 @@ namespace WindowsManager
         {
             if (_enlargedZoomBackBuffer == null || _enlargedZoomBackBuffer.Size != this.ClientSize)
             {
+                if (_enlargedZoomBackBuffer != null)
+                    _enlargedZoomBackBuffer.Dispose();
                 _enlargedZoomBackBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }
@@ -597,6 +599,8 @@ namespace WindowsManager
         {
             if (_zoomBackBuffer == null || _zoomBackBuffer.Size != this.ClientSize)
             {
+                if (_zoomBackBuffer != null)
+                    _zoomBackBuffer.Dispose();
                 _zoomBackBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }
@@ -624,6 +628,8 @@ namespace WindowsManager
                 return;
             if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
             {
+                if (_backBuffer != null)
+                    _backBuffer.Dispose();
                 _backBuffer =
                     new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }

@@ -366,6 +366,8 @@ namespace WindowsManager
 				
 		    if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
         	{
+            	if (_backBuffer != null)
+            	    _backBuffer.Dispose();
             	_backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }
 

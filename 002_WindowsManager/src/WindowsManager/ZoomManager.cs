@@ -108,6 +108,8 @@ namespace WindowsManager
         {
             if (_backBuffer == null || _backBuffer.Size != this.ClientSize)
             {
+                if (_backBuffer != null)
+                    _backBuffer.Dispose();
                 _backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             }
             Graphics g = Graphics.FromImage(_backBuffer);

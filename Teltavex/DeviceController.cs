@@ -394,11 +394,11 @@ namespace Teltavex
                 case "EFFECT_CORNER_OPTION": setup.TransitionCornerOption = value; break;
                 case "EFFECT_CHESSBOARD_OPTION": setup.TransitionChessboardOption = value; break;
                 case "TBAR_OPTIMIZATION": setup.TransitionTBarOptimizationOption = value; break;
-                case "TCPIP_DHCP": setup.TCPIP_HDCP = value == 1; break;
+                case "TCPIP_DHCP": setup.TCPIP_DHCP = value == 1; break;
                 case "TCPIP_IP_ADDRESS": setup.TCPIP_IpAddress = toAddress(parameters); break;
                 case "TCPIP_SUBNET_MASK": setup.TCPIP_SubnetMask = toAddress(parameters); break;
                 case "TCPIP_GATEWAY": setup.TCPIP_GateWay = toAddress(parameters); break;
-                case "SETTING_BAUDRATE": setup.ComBaundRate = value; break;
+                case "SETTING_BAUDRATE": setup.ComBaudRate = value; break;
             }
         }
 

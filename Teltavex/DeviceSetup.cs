@@ -36,8 +36,8 @@ namespace Teltavex
         public string TCPIP_IpAddress;
         public string TCPIP_SubnetMask;
         public string TCPIP_GateWay;
-        public bool? TCPIP_HDCP = null;
-        public int ComBaundRate = -600;
+        public bool? TCPIP_DHCP = null;
+        public int ComBaudRate = -600;
 
 
         public DeviceSetup()

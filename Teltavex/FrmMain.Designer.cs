@@ -33,7 +33,7 @@ namespace Teltavex
             panelInputLockOffToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             panelInputLockOnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             tCPIPToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            baundRateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            baudRateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             previewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             toolStripPrevPresetFull = new System.Windows.Forms.ToolStripMenuItem();
@@ -184,7 +184,7 @@ namespace Teltavex
                 panelSaveLockToolStripMenuItem,
                 panelInputLockToolStripMenuItem,
                 tCPIPToolStripMenuItem,
-                baundRateToolStripMenuItem});
+                baudRateToolStripMenuItem});
             deviceToolStripMenuItem.ForeColor = System.Drawing.Color.Gray;
             deviceToolStripMenuItem.Name = "deviceToolStripMenuItem";
             deviceToolStripMenuItem.Size = new System.Drawing.Size(51, 19);
@@ -247,10 +247,10 @@ namespace Teltavex
             tCPIPToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             tCPIPToolStripMenuItem.Text = "TCP/IP";
             tCPIPToolStripMenuItem.Click += new System.EventHandler(tCPIPToolStripMenuItem_Click);
-            baundRateToolStripMenuItem.Name = "baundRateToolStripMenuItem";
-            baundRateToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
-            baundRateToolStripMenuItem.Text = "Baudrate";
-            baundRateToolStripMenuItem.Click += new System.EventHandler(baundRateToolStripMenuItem_Click);
+            baudRateToolStripMenuItem.Name = "baudRateToolStripMenuItem";
+            baudRateToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            baudRateToolStripMenuItem.Text = "Baudrate";
+            baudRateToolStripMenuItem.Click += new System.EventHandler(baudRateToolStripMenuItem_Click);
             // previewToolStripMenuItem
             previewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 toolStripMenuItem1,
@@ -1487,7 +1487,7 @@ namespace Teltavex
         private System.Windows.Forms.ToolStripMenuItem panelSaveLockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem panelInputLockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tCPIPToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem baundRateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem baudRateToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem displayToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setMode1ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem modeset10;

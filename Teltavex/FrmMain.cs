@@ -411,7 +411,7 @@ namespace Teltavex
                 deviceController.prevPIPInpSourceChanged += new DeviceController.prevPIPInpSourceChangedHandler(switchSelectedPrevPIPInp);
                 deviceController.progPIPInpSourceChanged += new DeviceController.progPIPInpSourceChangedHandler(switchSelectedProgPIPInp);
                 deviceController.transitionModeChanged += new DeviceController.transitionModeChangedHandler(switchSelectedTransitionMode);
-                deviceController.booleanOptionChanged += new DeviceController.booleanOptionChangedHandler(switchSelectedBoleanOption);
+                deviceController.booleanOptionChanged += new DeviceController.booleanOptionChangedHandler(switchSelectedBooleanOption);
                 deviceController.pipTypeChange += new DeviceController.PIPTypeChangeHandler(switchPIPType);
                 deviceController.connectionLost += new DeviceController.ConnectionLostHandler(deviceController_connectionLost);
                 
@@ -578,7 +578,7 @@ namespace Teltavex
             kPushLblLstProgInputs.selectInput(index);
         }
 
-        public void switchSelectedBoleanOption(BooleanOptions option, DeviceSetup.BoolState state)
+        public void switchSelectedBooleanOption(BooleanOptions option, DeviceSetup.BoolState state)
         {
             bool stateBool = state == DeviceSetup.BoolState.YES;
             if (option == BooleanOptions.PREVIEW_BLANK)
@@ -1217,18 +1217,18 @@ namespace Teltavex
             currentConnection.SendCommand("PANEL_LOCK", pars);
         }
 
-        private void baundRateToolStripMenuItem_Click(object sender, EventArgs e)
+        private void baudRateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (waitForVal("SETTING_BAUDRATE", ref deviceController.GetSetup().ComBaundRate, 5000))
+            if (waitForVal("SETTING_BAUDRATE", ref deviceController.GetSetup().ComBaudRate, 5000))
             {
-                List<string> baundList = new List<string>() { "9600", "115200" };
-                KMain.KListDlg baundListDlg = new KMain.KListDlg(baundList, "Communication Baudrate", "Choose a baudrate");
-                currOpenedDlg = baundListDlg;
-                baundListDlg.SetNumColumns(1);
-                baundListDlg.SetCurrentSelection(deviceController.GetSetup().ComBaundRate);
-                if (baundListDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                List<string> baudList = new List<string>() { "9600", "115200" };
+                KMain.KListDlg baudListDlg = new KMain.KListDlg(baudList, "Communication Baudrate", "Choose a baudrate");
+                currOpenedDlg = baudListDlg;
+                baudListDlg.SetNumColumns(1);
+                baudListDlg.SetCurrentSelection(deviceController.GetSetup().ComBaudRate);
+                if (baudListDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    currentConnection.SendCommand("SETTING_BAUDRATE", new string[] {baundListDlg.GetSelectedIndex().ToString()});
+                    currentConnection.SendCommand("SETTING_BAUDRATE", new string[] {baudListDlg.GetSelectedIndex().ToString()});
                 }
             }
             if (currOpenedDlg != null)

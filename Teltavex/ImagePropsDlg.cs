@@ -14,12 +14,12 @@ namespace Teltavex
         System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
         OutputType dlgType = OutputType.PREVIEW;
 
-        public ImagePropsDlg(OutputType type, Connection conn, DeviceSetup setu)
+        public ImagePropsDlg(OutputType type, Connection conn, DeviceSetup deviceSetup)
         {
             InitializeComponent();
 
             connect = conn;
-            setup = setu;
+            setup = deviceSetup;
             prevProg = new PrevProg(connect, setup);
 
             dlgType = type;
@@ -34,7 +34,7 @@ namespace Teltavex
             {
                 kComboBlock.InitItems();
                 kComboChroma.InitItems();
-                kComboDtailEnhance.InitItems();
+                kComboDetailEnhance.InitItems();
                 kComboFilmMode.InitItems();
                 kComboGamma.InitItems();
                 kComboLuma.InitItems();
@@ -316,14 +316,14 @@ namespace Teltavex
 
                 if (outPar.Image_DetailEnhance <= -500)
                 {
-                    this.kComboDtailEnhance.IsEnabled = false;
+                    this.kComboDetailEnhance.IsEnabled = false;
                 }
                 else
                 {
-                    kComboDtailEnhance.IsEnabled = true;
-                    if (kComboDtailEnhance.SelectedIndex != outPar.Image_DetailEnhance)
+                    kComboDetailEnhance.IsEnabled = true;
+                    if (kComboDetailEnhance.SelectedIndex != outPar.Image_DetailEnhance)
                     {
-                        kComboDtailEnhance.setSelectedItem(outPar.Image_DetailEnhance, true);
+                        kComboDetailEnhance.setSelectedItem(outPar.Image_DetailEnhance, true);
                     }
                 }
 
@@ -519,9 +519,9 @@ namespace Teltavex
             SetValueToDevice("NR_BLOCK", kComboBlock.SelectedIndex.ToString());
         }
 
-        private void kComboDtailEnhance_SelectionChanged(object sender, string itemText)
+        private void kComboDetailEnhance_SelectionChanged(object sender, string itemText)
         {
-            SetValueToDevice("DETAIL_ENHANCE", kComboDtailEnhance.SelectedIndex.ToString());
+            SetValueToDevice("DETAIL_ENHANCE", kComboDetailEnhance.SelectedIndex.ToString());
         }
 
         private void kComboLuma_SelectionChanged(object sender, string itemText)
@@ -544,7 +544,7 @@ namespace Teltavex
         {
             this.kComboBlock.Enabled = isEnabled;
             this.kComboChroma.Enabled = isEnabled;
-            this.kComboDtailEnhance.Enabled = isEnabled;
+            this.kComboDetailEnhance.Enabled = isEnabled;
             this.kComboFilmMode.Enabled = isEnabled;
             this.kComboGamma.Enabled = isEnabled;
             this.kComboLuma.Enabled = isEnabled;
@@ -660,7 +660,7 @@ namespace Teltavex
             this.kComboChroma = new KMain.KControls.KCombo();
             this.kComboFilmMode = new KMain.KControls.KCombo();
             this.kComboLuma = new KMain.KControls.KCombo();
-            this.kComboDtailEnhance = new KMain.KControls.KCombo();
+            this.kComboDetailEnhance = new KMain.KControls.KCombo();
             this.label1 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -1100,26 +1100,26 @@ namespace Teltavex
             this.kComboLuma.TextValue = "";
             this.kComboLuma.SelectionChanged += new KMain.KControls.KCombo.SelectionChangedHandler(this.kComboLuma_SelectionChanged);
             // 
-            // kComboDtailEnhance
+            // kComboDetailEnhance
             // 
-            this.kComboDtailEnhance.BackColor = System.Drawing.Color.White;
-            this.kComboDtailEnhance.IsEnabled = true;
-            this.kComboDtailEnhance.ListItems.Add("Off");
-            this.kComboDtailEnhance.ListItems.Add("Low");
-            this.kComboDtailEnhance.ListItems.Add("Medium");
-            this.kComboDtailEnhance.ListItems.Add("High");
-            this.kComboDtailEnhance.Location = new System.Drawing.Point(237, 238);
-            this.kComboDtailEnhance.Name = "kComboDtailEnhance";
-            this.kComboDtailEnhance.Open = false;
-            this.kComboDtailEnhance.SelectedIndex = -1;
-            this.kComboDtailEnhance.SelectedItem = "";
-            this.kComboDtailEnhance.ShowLines = 3;
-            this.kComboDtailEnhance.Size = new System.Drawing.Size(125, 24);
-            this.kComboDtailEnhance.TabIndex = 75;
-            this.kComboDtailEnhance.TextBold = false;
-            this.kComboDtailEnhance.TextSize = 8;
-            this.kComboDtailEnhance.TextValue = "";
-            this.kComboDtailEnhance.SelectionChanged += new KMain.KControls.KCombo.SelectionChangedHandler(this.kComboDtailEnhance_SelectionChanged);
+            this.kComboDetailEnhance.BackColor = System.Drawing.Color.White;
+            this.kComboDetailEnhance.IsEnabled = true;
+            this.kComboDetailEnhance.ListItems.Add("Off");
+            this.kComboDetailEnhance.ListItems.Add("Low");
+            this.kComboDetailEnhance.ListItems.Add("Medium");
+            this.kComboDetailEnhance.ListItems.Add("High");
+            this.kComboDetailEnhance.Location = new System.Drawing.Point(237, 238);
+            this.kComboDetailEnhance.Name = "kComboDetailEnhance";
+            this.kComboDetailEnhance.Open = false;
+            this.kComboDetailEnhance.SelectedIndex = -1;
+            this.kComboDetailEnhance.SelectedItem = "";
+            this.kComboDetailEnhance.ShowLines = 3;
+            this.kComboDetailEnhance.Size = new System.Drawing.Size(125, 24);
+            this.kComboDetailEnhance.TabIndex = 75;
+            this.kComboDetailEnhance.TextBold = false;
+            this.kComboDetailEnhance.TextSize = 8;
+            this.kComboDetailEnhance.TextValue = "";
+            this.kComboDetailEnhance.SelectionChanged += new KMain.KControls.KCombo.SelectionChangedHandler(this.kComboDetailEnhance_SelectionChanged);
             // 
             // label1
             // 
@@ -1589,7 +1589,7 @@ namespace Teltavex
             this.Controls.Add(this.kComboFilmMode);
             this.Controls.Add(this.kSliderContrast);
             this.Controls.Add(this.label10);
-            this.Controls.Add(this.kComboDtailEnhance);
+            this.Controls.Add(this.kComboDetailEnhance);
             this.Controls.Add(this.kComboLuma);
             this.Controls.Add(this.kComboChroma);
             this.Controls.Add(this.label1);
@@ -1621,7 +1621,7 @@ namespace Teltavex
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.kComboChroma, 0);
             this.Controls.SetChildIndex(this.kComboLuma, 0);
-            this.Controls.SetChildIndex(this.kComboDtailEnhance, 0);
+            this.Controls.SetChildIndex(this.kComboDetailEnhance, 0);
             this.Controls.SetChildIndex(this.label10, 0);
             this.Controls.SetChildIndex(this.kSliderContrast, 0);
             this.Controls.SetChildIndex(this.kComboFilmMode, 0);
@@ -1668,7 +1668,7 @@ namespace Teltavex
         private KMain.KControls.KCombo kComboChroma;
         private KMain.KControls.KCombo kComboFilmMode;
         private KMain.KControls.KCombo kComboLuma;
-        private KMain.KControls.KCombo kComboDtailEnhance;
+        private KMain.KControls.KCombo kComboDetailEnhance;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label7;

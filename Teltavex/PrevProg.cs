@@ -10,10 +10,10 @@ namespace Teltavex
         private Connection connect;
         private DeviceSetup setup;
 
-        public PrevProg(Connection conn, DeviceSetup setu)
+        public PrevProg(Connection conn, DeviceSetup deviceSetup)
         {
             connect = conn;
-            setup = setu;
+            setup = deviceSetup;
         }
 
         public DeviceSetup.OutputParameters getOutputSetupByOutputType(OutputType type)

@@ -46,7 +46,7 @@ namespace Teltavex
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
-        private KButton kButtonRefresh;
+        private KButton kButtonReset;
 
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Teltavex
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.kButtonRefresh = new KMain.KControls.KButton();
+            this.kButtonReset = new KMain.KControls.KButton();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudDiagonalTLY)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudDiagonalBLY)).BeginInit();
@@ -660,31 +660,31 @@ namespace Teltavex
             this.label6.TabIndex = 154;
             this.label6.Text = "Projector Location";
             // 
-            // kButtonRefresh
+            // kButtonReset
             // 
-            this.kButtonRefresh.ActualColor = System.Drawing.Color.FromArgb(((int)(((byte)(148)))), ((int)(((byte)(149)))), ((int)(((byte)(153)))));
-            this.kButtonRefresh.BackColor = System.Drawing.Color.White;
-            this.kButtonRefresh.ButtonBorderColor = System.Drawing.Color.White;
-            this.kButtonRefresh.ButtonEnabled = true;
-            this.kButtonRefresh.ButtonText = "Reset to defaults";
-            this.kButtonRefresh.DrawImage = false;
-            this.kButtonRefresh.Image = null;
-            this.kButtonRefresh.ImagePosition = new System.Drawing.Point(0, 0);
-            this.kButtonRefresh.Location = new System.Drawing.Point(39, 553);
-            this.kButtonRefresh.Name = "kButtonRefresh";
-            this.kButtonRefresh.Seleceted = false;
-            this.kButtonRefresh.SelecetedImage = null;
-            this.kButtonRefresh.SelectOnClick = false;
-            this.kButtonRefresh.Size = new System.Drawing.Size(125, 24);
-            this.kButtonRefresh.TabIndex = 153;
-            this.kButtonRefresh.Click += new System.EventHandler(this.kButtonRefresh_Click);
+            this.kButtonReset.ActualColor = System.Drawing.Color.FromArgb(((int)(((byte)(148)))), ((int)(((byte)(149)))), ((int)(((byte)(153)))));
+            this.kButtonReset.BackColor = System.Drawing.Color.White;
+            this.kButtonReset.ButtonBorderColor = System.Drawing.Color.White;
+            this.kButtonReset.ButtonEnabled = true;
+            this.kButtonReset.ButtonText = "Reset to defaults";
+            this.kButtonReset.DrawImage = false;
+            this.kButtonReset.Image = null;
+            this.kButtonReset.ImagePosition = new System.Drawing.Point(0, 0);
+            this.kButtonReset.Location = new System.Drawing.Point(39, 553);
+            this.kButtonReset.Name = "kButtonReset";
+            this.kButtonReset.Seleceted = false;
+            this.kButtonReset.SelecetedImage = null;
+            this.kButtonReset.SelectOnClick = false;
+            this.kButtonReset.Size = new System.Drawing.Size(125, 24);
+            this.kButtonReset.TabIndex = 153;
+            this.kButtonReset.Click += new System.EventHandler(this.kButtonReset_Click);
             // 
             // ProjectorAnywhereDlg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(498, 601);
-            this.Controls.Add(this.kButtonRefresh);
+            this.Controls.Add(this.kButtonReset);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.okButton);
             this.Name = "ProjectorAnywhereDlg";
@@ -694,7 +694,7 @@ namespace Teltavex
             this.Load += new System.EventHandler(this.projectorAnywhereDlg_Load);
             this.Controls.SetChildIndex(this.okButton, 0);
             this.Controls.SetChildIndex(this.panel1, 0);
-            this.Controls.SetChildIndex(this.kButtonRefresh, 0);
+            this.Controls.SetChildIndex(this.kButtonReset, 0);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudDiagonalTLY)).EndInit();

@@ -17,11 +17,11 @@ namespace Teltavex
         PrevProg      prevProg;
         Boolean ignoreEvents = false;
         OutputType dlgType = OutputType.PREVIEW;
-        public ProjectorAnywhereDlg(OutputType type, Connection conn, DeviceSetup setu)
+        public ProjectorAnywhereDlg(OutputType type, Connection conn, DeviceSetup deviceSetup)
         {
             InitializeComponent();
             connect = conn;
-            setup = setu;
+            setup = deviceSetup;
             prevProg = new PrevProg(connect, setup);
             dlgType = type;
             refreshTimer.Interval = 5000;
@@ -338,7 +338,7 @@ namespace Teltavex
             refreshTimer.Enabled = true;
         }
 
-        private void kButtonRefresh_Click(object sender, EventArgs e)
+        private void kButtonReset_Click(object sender, EventArgs e)
         {
             refreshTimer.Stop();
             BeginSandClock(100, 7000);
@@ -347,6 +347,6 @@ namespace Teltavex
             connect.SendCommand("PROJECTOR_RESET", false);
             refreshTimer.Start();
 
-        } // End - private void kButtonRefresh_Click(object sender, EventArgs e)
+        } // End - private void kButtonReset_Click(object sender, EventArgs e)
     }
 }

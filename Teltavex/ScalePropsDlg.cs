@@ -453,7 +453,7 @@ namespace Teltavex
             this.ShowIcon = false;
             this.ShowTitleIcon = false;
             this.Text = "Scale Properties";
-            this.Load += new System.EventHandler(this.AudioPropsDlg_Load);
+            this.Load += new System.EventHandler(this.ScalePropsDlg_Load);
             this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.okButton, 0);
             this.panel1.ResumeLayout(false);
@@ -501,12 +501,12 @@ namespace Teltavex
 
         System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
 
-        public ScalePropsDlg(OutputType type, Connection conn, DeviceSetup setu)
+        public ScalePropsDlg(OutputType type, Connection conn, DeviceSetup deviceSetup)
             : base()
         {
             InitializeComponent();
             this.connect = conn;
-            this.setup = setu;
+            this.setup = deviceSetup;
             prevProg = new PrevProg(connect, setup);
             this.dlgType = type;
             refreshTimer.Interval = 5000;
@@ -514,7 +514,7 @@ namespace Teltavex
             this.FormClosing += new FormClosingEventHandler(ScalePropsDlg_FormClosing);
 
         }
-        private void AudioPropsDlg_Load(object sender, System.EventArgs e)
+        private void ScalePropsDlg_Load(object sender, System.EventArgs e)
         {
             this.ignoreEvents = true;
             kComboAspectRatio.InitItems();

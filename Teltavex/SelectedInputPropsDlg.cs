@@ -173,11 +173,11 @@ namespace Teltavex
 
         System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
 
-        public SelectedInputPropsDlg(OutputType type, Connection conn, DeviceSetup setu)
+        public SelectedInputPropsDlg(OutputType type, Connection conn, DeviceSetup deviceSetup)
         {
             InitializeComponent();
             connect = conn;
-            setup = setu;
+            setup = deviceSetup;
             prevProg = new PrevProg(connect, setup);
             dlgType = type;
             refreshTimer.Interval = 5000;

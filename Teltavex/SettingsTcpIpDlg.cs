@@ -32,11 +32,11 @@ namespace Teltavex
 
         Timer refreshTimer = new Timer();
 
-        public SettingsTcpIpDlg(Connection conn, DeviceSetup setu)
+        public SettingsTcpIpDlg(Connection conn, DeviceSetup deviceSetup)
         {
             InitializeComponent();
             this.connect = conn;
-            this.setup = setu;
+            this.setup = deviceSetup;
 
             refreshTimer.Interval = 5000;
             refreshTimer.Tick += new EventHandler(refreshTimer_Tick);
@@ -222,7 +222,7 @@ namespace Teltavex
             this.ShowTitleIcon = false;
             this.Text = "TCP/IP Settings";
             this.FormClosing += new FormClosingEventHandler(this.dlg_FormClosing);
-            this.Load += new EventHandler(this.AudioPropsDlg_Load);
+            this.Load += new EventHandler(this.SettingsTcpIpDlg_Load);
             this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.okButton, 0);
             this.Controls.SetChildIndex(this.kBtnApply, 0);
@@ -231,7 +231,7 @@ namespace Teltavex
             this.ResumeLayout(false);
         }
 
-        private void AudioPropsDlg_Load(object sender, EventArgs e)
+        private void SettingsTcpIpDlg_Load(object sender, EventArgs e)
         {
             ignoreEvents = true;
             InitSandClock();
@@ -285,7 +285,7 @@ namespace Teltavex
             setup.TCPIP_IpAddress = null;
             setup.TCPIP_SubnetMask = null;
             setup.TCPIP_GateWay = null;
-            setup.TCPIP_HDCP = null;
+            setup.TCPIP_DHCP = null;
         }
 
         private void waitLoop(object sender, DoWorkEventArgs e)
@@ -306,7 +306,7 @@ namespace Teltavex
                 if (setup.TCPIP_GateWay != null)
                     countSetup++;
 
-                if (setup.TCPIP_HDCP != null)
+                if (setup.TCPIP_DHCP != null)
                     countSetup++;
 
                 if (countSetup == 4)
@@ -351,12 +351,12 @@ namespace Teltavex
                     kEditIpGateway.EditText = setup.TCPIP_GateWay;
                 }
 
-                if (setup.TCPIP_HDCP == null)
+                if (setup.TCPIP_DHCP == null)
                     chkBoxDHCP.Enabled = false;
                 else
                 {
                     chkBoxDHCP.Enabled = true;
-                    chkBoxDHCP.Checked = (bool)setup.TCPIP_HDCP;
+                    chkBoxDHCP.Checked = (bool)setup.TCPIP_DHCP;
                 }
 
 

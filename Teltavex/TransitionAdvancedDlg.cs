@@ -410,7 +410,7 @@ namespace Teltavex
 			this.ShowTitleIcon = false;
 			this.Text = "Transition Parameters";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TransitionAdvancedDlg_FormClosing);
-			this.Load += new System.EventHandler(this.AudioPropsDlg_Load);
+			this.Load += new System.EventHandler(this.TransitionAdvancedDlg_Load);
 			this.Controls.SetChildIndex(this.okButton, 0);
 			this.Controls.SetChildIndex(this.panel1, 0);
 			this.panel1.ResumeLayout(false);
@@ -419,16 +419,16 @@ namespace Teltavex
 
 		}
 
-		public TransitionAdvancedDlg(KComm.Connections.Connection conn, DeviceSetup setu)
+		public TransitionAdvancedDlg(KComm.Connections.Connection conn, DeviceSetup deviceSetup)
 		{
 			this.InitializeComponent();
 			this.connect = conn;
-			this.setup = setu;
+			this.setup = deviceSetup;
 			this.refreshTimer.Interval = 5000;
 			this.refreshTimer.Tick += new EventHandler(this.refreshTimer_Tick);
 		}
 
-		private void AudioPropsDlg_Load(object sender, EventArgs e)
+		private void TransitionAdvancedDlg_Load(object sender, EventArgs e)
 		{
 			this.ignoreEvents = true;
 			this.kComboSpeed.InitItems();
@@ -502,44 +502,44 @@ namespace Teltavex
 			while (this.IsHandleCreated && DateTime.Now < waitEnd)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				int num = 0;
+				int count = 0;
 				if (this.setup.TransitionSpeed > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionDamping > -600)
 				{
-					num++;
+					count++;
 				}
                 if (this.setup.TransitionTBarOptimizationOption > -600)
                 {
-                    num++;
+                    count++;
                 }
 				if (this.setup.TransitionDiagonalOption > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionWipeOption > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionCircleOption > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionSquareOption > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionCornerOption > -600)
 				{
-					num++;
+					count++;
 				}
 				if (this.setup.TransitionChessboardOption > -600)
 				{
-					num++;
+					count++;
 				}
-				if (num == 9)
+				if (count == 9)
 				{
 					break;
 				}

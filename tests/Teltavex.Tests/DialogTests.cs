@@ -35,7 +35,7 @@ namespace TeltavexTests
                 app.Connect();
                 ImagePropsDlg dlg = app.OpenDialog<ImagePropsDlg>("outputImagePropertiesMenuItem_Click", "previewOutputImagePropertiesMenuItem");
                 app.WaitUntil(() => App.FieldOf<KSlider>(dlg, "kSliderBrightness").Level == 17);
-                app.OnUi(() => Pick(App.FieldOf<KCombo>(dlg, "kComboDtailEnhance"), 2));
+                app.OnUi(() => Pick(App.FieldOf<KCombo>(dlg, "kComboDetailEnhance"), 2));
                 app.WaitForAnswer("PREVIEW_DETAIL_ENHANCE 2");
                 Assert.Equal(2, app.Setup.Preview.Image_DetailEnhance);
                 app.OnUi(() => dlg.Close());
@@ -140,7 +140,7 @@ namespace TeltavexTests
                 app.Connect();
                 ChooseInList(app, "resolutionToolStripMenuItem_Click", "previewResolutionToolStripMenuItem", 5, 7);
                 app.WaitForAnswer("PREVIEW_OUTPUT_RESOUTION 7");
-                ChooseInList(app, "baundRateToolStripMenuItem_Click", "baundRateToolStripMenuItem", 1, 0);
+                ChooseInList(app, "baudRateToolStripMenuItem_Click", "baudRateToolStripMenuItem", 1, 0);
                 app.WaitForAnswer("SETTING_BAUDRATE 0");
             }
         }

@@ -228,7 +228,7 @@ namespace WindowsManager
 		/*
 			When the layers are reordered, the control invokes the event
 		 */
-		private OrderChangedHandler d;
+		private OrderChangedHandler orderChanged;
         public delegate void OrderChangedHandler();
 
 		[Category("Layer Manager")]
@@ -239,10 +239,10 @@ namespace WindowsManager
 			{
 				while (true)
 				{
-					OrderChangedHandler tmpEvent = d;
+					OrderChangedHandler tmpEvent = orderChanged;
 					OrderChangedHandler newEvent =
 						(OrderChangedHandler)System.Delegate.Combine(tmpEvent, value);
-					if (System.Threading.Interlocked.CompareExchange(ref d,
+					if (System.Threading.Interlocked.CompareExchange(ref orderChanged,
 							newEvent, tmpEvent) == tmpEvent)
 						break;
 				}
@@ -251,10 +251,10 @@ namespace WindowsManager
 			{
 				while (true)
 				{
-					OrderChangedHandler tmpEvent = d;
+					OrderChangedHandler tmpEvent = orderChanged;
 					OrderChangedHandler newEvent =
 						(OrderChangedHandler)System.Delegate.Remove(tmpEvent, value);
-					if (System.Threading.Interlocked.CompareExchange(ref d,
+					if (System.Threading.Interlocked.CompareExchange(ref orderChanged,
 							newEvent, tmpEvent) == tmpEvent)
 						break;
 				}
@@ -350,7 +350,7 @@ namespace WindowsManager
 			panelsOrder.Insert(newIndex, panelOrder);
 			OrderPanels();
 			this.Invalidate();
-			OrderChangedHandler handler = d;
+			OrderChangedHandler handler = orderChanged;
 			if (handler != null)
 				handler();
 		}

@@ -877,10 +877,10 @@ namespace WindowsManager
             {
                 Size panelSize = new Size(this.Width, this.Height);
                 Point zoomLocation = zoomPanel.Location;
-                var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                return new Point((int)Math.Round(zoomLocation.X * widthRation), (int)Math.Round(zoomLocation.Y * heightRation));
+                return new Point((int)Math.Round(zoomLocation.X * widthRatio), (int)Math.Round(zoomLocation.Y * heightRatio));
             }
             catch (Exception)
             {
@@ -893,10 +893,10 @@ namespace WindowsManager
             try
             {
                 Size panelSize = new Size(this.Width, this.Height);
-                var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
-                var x = (int)Math.Round((decimal)X / widthRation);
-                var y = (int)Math.Round((decimal)Y / heightRation);
+                var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                var x = (int)Math.Round((decimal)X / widthRatio);
+                var y = (int)Math.Round((decimal)Y / heightRatio);
                 zoomPanel.Location = new Point(x, y);
             }
             catch (Exception)
@@ -928,7 +928,7 @@ namespace WindowsManager
             if (e.Button == MouseButtons.Left)
             {
                 PanelMouseDownLocation = e.Location;
-                PanelMouseDownSize = actualPanel.Location;
+                PanelLocationAtMouseDown = actualPanel.Location;
             }
         }
 
@@ -937,7 +937,7 @@ namespace WindowsManager
             if (e.Button == MouseButtons.Left)
             {
                 PanelMouseDownLocation = e.Location;
-                PanelMouseDownSize = actualPanel.Location;
+                PanelLocationAtMouseDown = actualPanel.Location;
             }
         }
 
@@ -1003,7 +1003,7 @@ namespace WindowsManager
                         OrderPanels(actualPanelIndex);
                     }
                     PanelMouseDownLocation = e.Location;
-                    PanelMouseDownSize = actualPanel.Location;
+                    PanelLocationAtMouseDown = actualPanel.Location;
                 }
             }
         }
@@ -1057,7 +1057,7 @@ namespace WindowsManager
         private Point[] realLocation;
 
         private Point PanelMouseDownLocation;
-        private Point PanelMouseDownSize;
+        private Point PanelLocationAtMouseDown;
 
 
         private void panel_MouseMove(object sender, MouseEventArgs e)
@@ -1359,11 +1359,11 @@ namespace WindowsManager
             try
             {
                 Size panelSize = new Size(this.Width, this.Height);
-                var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                var width2 = (int)Math.Round((decimal)width / widthRation, 0);
-                var height2 = (int)Math.Round((decimal)height / heightRation, 0);
+                var width2 = (int)Math.Round((decimal)width / widthRatio, 0);
+                var height2 = (int)Math.Round((decimal)height / heightRatio, 0);
 
                 panels[index].Size = new Size(width2, height2);
                 sizeChanged[index] = true;
@@ -1490,10 +1490,10 @@ namespace WindowsManager
                     {
                         Size panelSize = new Size(this.Width, this.Height);
                         Size screenInPanelSize = new Size(panels[index].Width, panels[index].Height);
-                        var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                        var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                        var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                        var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                        realSize[index] = new Size((int)Math.Round(screenInPanelSize.Width * widthRation), (int)Math.Round(screenInPanelSize.Height * heightRation));
+                        realSize[index] = new Size((int)Math.Round(screenInPanelSize.Width * widthRatio), (int)Math.Round(screenInPanelSize.Height * heightRatio));
                     }
                     return realSize[index];
                 }
@@ -1517,10 +1517,10 @@ namespace WindowsManager
             {
                 Size panelSize = new Size(this.Width, this.Height);
                 Size screenInPanelSize = new Size(panel.Width, panel.Height);
-                var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                Size final = new Size((int)Math.Round(screenInPanelSize.Width * widthRation), (int)Math.Round(screenInPanelSize.Height * heightRation));
+                Size final = new Size((int)Math.Round(screenInPanelSize.Width * widthRatio), (int)Math.Round(screenInPanelSize.Height * heightRatio));
                 return final;
             }
             catch (Exception)
@@ -1537,11 +1537,11 @@ namespace WindowsManager
             try
             {
                 Size panelSize = new Size(this.Width, this.Height);
-                var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                var X2 = (int)Math.Round((decimal)X / widthRation, 0);
-                var Y2 = (int)Math.Round((decimal)Y / heightRation, 0);
+                var X2 = (int)Math.Round((decimal)X / widthRatio, 0);
+                var Y2 = (int)Math.Round((decimal)Y / heightRatio, 0);
 
                 panels[index].Location = new Point(X2, Y2);
                 locationChanged[index] = true;
@@ -1565,9 +1565,9 @@ namespace WindowsManager
                     {
                         Size panelSize = new Size(this.Width, this.Height);
                         Point panelLocation = new Point(panels[index].Location.X, panels[index].Location.Y);
-                        var widthRation = (decimal)outputSize.Width / (decimal)panelSize.Width;
-                        var heightRation = (decimal)outputSize.Height / (decimal)panelSize.Height;
-                        Point l = new Point((int)Math.Round(panelLocation.X * widthRation), (int)Math.Round(panelLocation.Y * heightRation));
+                        var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
+                        var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
+                        Point l = new Point((int)Math.Round(panelLocation.X * widthRatio), (int)Math.Round(panelLocation.Y * heightRatio));
                         realLocation[index] = l;
                     }
                     return realLocation[index];
@@ -1711,11 +1711,11 @@ namespace WindowsManager
             try
             {
 
-                var widthRation = (decimal)panelSize.Width / (decimal)windowSize.Width;
-                var heightRation = (decimal)panelSize.Height / (decimal)windowSize.Height;
+                var widthRatio = (decimal)panelSize.Width / (decimal)windowSize.Width;
+                var heightRatio = (decimal)panelSize.Height / (decimal)windowSize.Height;
                 for (int i = 0; i < panelCount; i++)
                 {
-                    resizeWindowSize(i, widthRation, heightRation);
+                    resizeWindowSize(i, widthRatio, heightRatio);
                 }
 
                 if (zoomPanel != null)

@@ -26,7 +26,7 @@ namespace WindowsManager
         public ZoomManager()
         {
             InitializeComponent();
-            this.MouseWheel += new MouseEventHandler(pictureBox1_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(ZoomManager_MouseWheel);
             this.MouseDown += new MouseEventHandler(ZoomManager_MouseDown);
             this.MouseMove += new MouseEventHandler(ZoomManager_MouseMove);
             this.Refresh();
@@ -178,7 +178,7 @@ namespace WindowsManager
             //do nothing (prevents flicker)
         }
 
-        private void pictureBox1_MouseWheel(object sender, MouseEventArgs e)
+        private void ZoomManager_MouseWheel(object sender, MouseEventArgs e)
         {
             int step = e.Delta;
             if (step > 0)
@@ -287,19 +287,19 @@ namespace WindowsManager
             int WIDTH = this.Width;
             const int ARROW_SIZE = 20;
             Graphics g = e.Graphics;
-            Font cheFont = new Font("Verdana", 10);
+            Font textFont = new Font("Verdana", 10);
             string heightS = h + " px";
             string widthS = w + " px";
             g.DrawLine(Pens.Gray, ARROW_SIZE, ARROW_SIZE / 2, this.Width - ARROW_SIZE, ARROW_SIZE / 2);
             g.DrawLine(Pens.Gray, ARROW_SIZE / 2, ARROW_SIZE, ARROW_SIZE / 2, this.Height - ARROW_SIZE);
 
-            SizeF size = g.MeasureString(widthS, cheFont);
-            g.DrawString(heightS, cheFont, new SolidBrush(Color.White), (WIDTH / 2) - size.Width / 2, 0); //top
+            SizeF size = g.MeasureString(widthS, textFont);
+            g.DrawString(heightS, textFont, new SolidBrush(Color.White), (WIDTH / 2) - size.Width / 2, 0); //top
             g.TranslateTransform(0, size.Width);
             g.RotateTransform(-90);
             // initial translate is to set the rotation point at the corner of the rectangle
 
-            g.DrawString(widthS, cheFont, new SolidBrush(Color.White), -(HEIGHT / 2) + (size.Height / 2), 0);
+            g.DrawString(widthS, textFont, new SolidBrush(Color.White), -(HEIGHT / 2) + (size.Height / 2), 0);
             g.ResetTransform();
         }
 

@@ -1016,11 +1016,11 @@ namespace Teltavex
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().transitionEffect > -600)
+                if (deviceController.GetSetup().transitionEffect > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Preview.OutputResolutionIndex > -600)
+                if (deviceController.GetSetup().Preview.OutputResolutionIndex > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
@@ -1028,15 +1028,15 @@ namespace Teltavex
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Preview.Input > -600)
+                if (deviceController.GetSetup().Preview.Input > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Preview.Windows[1].Position.X > -600)
+                if (deviceController.GetSetup().Preview.Windows[1].Position.X > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Preview.Windows[1].Position.Y > -600)
+                if (deviceController.GetSetup().Preview.Windows[1].Position.Y > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
@@ -1048,7 +1048,7 @@ namespace Teltavex
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Program.OutputResolutionIndex > -600)
+                if (deviceController.GetSetup().Program.OutputResolutionIndex > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
@@ -1056,15 +1056,15 @@ namespace Teltavex
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Program.Input > -600)
+                if (deviceController.GetSetup().Program.Input > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Program.Windows[1].Position.X > -600)
+                if (deviceController.GetSetup().Program.Windows[1].Position.X > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-                if (deviceController.GetSetup().Program.Windows[1].Position.Y > -600)
+                if (deviceController.GetSetup().Program.Windows[1].Position.Y > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
@@ -1239,13 +1239,13 @@ namespace Teltavex
 
         private bool waitForVal(string command, ref int val, int waitTime)
         {
-            val = -600;
+            val = (int)DeviceSetup.BoolState.NOTHING;
             bool success = true;
             currentConnection.SendCommand(command, true);
             Stopwatch timer = new Stopwatch();
             timer.Start();
             Cursor = Cursors.WaitCursor;
-            while (val == -600)
+            while (val == (int)DeviceSetup.BoolState.NOTHING)
             {
                 System.Threading.Thread.Sleep(300);
                 if (timer.ElapsedMilliseconds > waitTime)

@@ -123,25 +123,25 @@ namespace Teltavex
         {
             DeviceSetup.OutputParameters outPar = prevProg.getOutputSetupByOutputType(dlgType);
 
-            outPar.Image_Brightness = -600;
-            outPar.Image_Contrast = -600;
-            outPar.Image_Color = -600;
-            outPar.Image_Hue = -600;
-            outPar.Image_Sharp = -600;
-            outPar.Image_NR_Mosquito = -600;
-            outPar.Image_NR_Temporal = -600;
-            outPar.Image_NR_Block = -600;
-            outPar.Image_FilmMode = -600;
-            outPar.Image_Gamma = -600;
-            outPar.Image_DetailEnhance = -600;
-            outPar.Image_LumaEnhance = -600;
-            outPar.Image_ChromaEnhance = -600;
-            outPar.HQV_redSaturation = -600;
-            outPar.HQV_greenSaturation = -600;
-            outPar.HQV_blueSaturation = -600;
-            outPar.HQV_cyanSaturation = -600;
-            outPar.HQV_magentaSaturation = -600;
-            outPar.HQV_yellowSaturation = -600;
+            outPar.Image_Brightness = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_Contrast = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_Color = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_Hue = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_Sharp = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_NR_Mosquito = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_NR_Temporal = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_NR_Block = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_FilmMode = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_Gamma = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_DetailEnhance = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_LumaEnhance = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.Image_ChromaEnhance = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_redSaturation = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_greenSaturation = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_blueSaturation = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_cyanSaturation = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_magentaSaturation = (int)DeviceSetup.BoolState.NOTHING;
+            outPar.HQV_yellowSaturation = (int)DeviceSetup.BoolState.NOTHING;
         }
         void waitLoop(object sender, DoWorkEventArgs e)
         {
@@ -152,25 +152,25 @@ namespace Teltavex
                 Cursor.Current = Cursors.WaitCursor;
                 
                 int rec = 0;
-                if (p.Image_Brightness > -600) rec++;
-                if (p.Image_Contrast > -600) rec++;
-                if (p.Image_Color > -600) rec++;
-                if (p.Image_Hue > -600) rec++;
-                if (p.Image_Sharp > -600) rec++;
-                if (p.Image_NR_Mosquito > -600) rec++;
-                if (p.Image_NR_Temporal > -600) rec++;
-                if (p.Image_NR_Block > -600) rec++;
-                if (p.Image_FilmMode > -600) rec++;
-                if (p.Image_Gamma > -600) rec++;
-                if (p.Image_DetailEnhance > -600) rec++;
-                if (p.Image_LumaEnhance > -600) rec++;
-                if (p.Image_ChromaEnhance > -600) rec++;
-                if (p.HQV_redSaturation > -600) rec++;
-                if (p.HQV_greenSaturation > -600) rec++;
-                if (p.HQV_blueSaturation > -600) rec++;
-                if (p.HQV_cyanSaturation > -600) rec++;
-                if (p.HQV_magentaSaturation > -600) rec++;
-                if(p.HQV_yellowSaturation > -600) rec++;
+                if (p.Image_Brightness > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_Contrast > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_Color > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_Hue > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_Sharp > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_NR_Mosquito > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_NR_Temporal > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_NR_Block > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_FilmMode > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_Gamma > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_DetailEnhance > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_LumaEnhance > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.Image_ChromaEnhance > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.HQV_redSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.HQV_greenSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.HQV_blueSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.HQV_cyanSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if (p.HQV_magentaSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
+                if(p.HQV_yellowSaturation > (int)DeviceSetup.BoolState.NOTHING) rec++;
 
                 if (rec==19) break;
                 Thread.Sleep(400);
@@ -184,7 +184,7 @@ namespace Teltavex
 
             try
             {
-                if (outPar.Image_Brightness <= -500)
+                if (outPar.Image_Brightness <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderBrightness.IsEnabled = false;
                 }
@@ -197,7 +197,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_Contrast <= -500)
+                if (outPar.Image_Contrast <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderContrast.IsEnabled = false;
                 }
@@ -210,7 +210,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_Color <= -500)
+                if (outPar.Image_Color <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderColor.IsEnabled = false;
                 }
@@ -223,7 +223,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_Hue <= -500)
+                if (outPar.Image_Hue <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHue.IsEnabled = false;
                 }
@@ -236,7 +236,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_Sharp <= -500)
+                if (outPar.Image_Sharp <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderSharp.IsEnabled = false;
                 }
@@ -249,7 +249,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_NR_Mosquito <= -500)
+                if (outPar.Image_NR_Mosquito <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboMosquito.IsEnabled = false;
                 }
@@ -262,7 +262,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_NR_Temporal <= -500)
+                if (outPar.Image_NR_Temporal <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboTemporal.IsEnabled = false;
                 }
@@ -275,7 +275,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_NR_Block <= -500)
+                if (outPar.Image_NR_Block <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboBlock.IsEnabled = false;
                 }
@@ -288,7 +288,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_FilmMode <= -500)
+                if (outPar.Image_FilmMode <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboFilmMode.IsEnabled = false;
                 }
@@ -301,7 +301,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_Gamma <= -500)
+                if (outPar.Image_Gamma <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboGamma.IsEnabled = false;
                 }
@@ -314,7 +314,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_DetailEnhance <= -500)
+                if (outPar.Image_DetailEnhance <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboDetailEnhance.IsEnabled = false;
                 }
@@ -327,7 +327,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_LumaEnhance <= -500)
+                if (outPar.Image_LumaEnhance <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboLuma.IsEnabled = false;
                 }
@@ -341,7 +341,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.Image_ChromaEnhance <= -500)
+                if (outPar.Image_ChromaEnhance <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboChroma.IsEnabled = false;
                 }
@@ -355,7 +355,7 @@ namespace Teltavex
                 }
 
                 //   ///////     HQV
-                if (outPar.HQV_redSaturation <= -500)
+                if (outPar.HQV_redSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVred.IsEnabled = false;
                 }
@@ -368,7 +368,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.HQV_greenSaturation <= -500)
+                if (outPar.HQV_greenSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVgreen.IsEnabled = false;
                 }
@@ -382,7 +382,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.HQV_blueSaturation <= -500)
+                if (outPar.HQV_blueSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVblue.IsEnabled = false;
                 }
@@ -396,7 +396,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.HQV_cyanSaturation <= -500)
+                if (outPar.HQV_cyanSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVcyan.IsEnabled = false;
                 }
@@ -410,7 +410,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.HQV_magentaSaturation <= -500)
+                if (outPar.HQV_magentaSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVmagenta.IsEnabled = false;
                 }
@@ -424,7 +424,7 @@ namespace Teltavex
                     }
                 }
 
-                if (outPar.HQV_yellowSaturation <= -500)
+                if (outPar.HQV_yellowSaturation <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kSliderHQVyellow.IsEnabled = false;
                 }

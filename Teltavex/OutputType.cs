@@ -8,7 +8,7 @@ namespace Teltavex
 
     public enum PIPType
     {
-        NOTHING = -600,
+        NOTHING = (int)DeviceSetup.BoolState.NOTHING,
         NoPIP = 0,
         PIP = 1,
         PicPlusPic = 2,

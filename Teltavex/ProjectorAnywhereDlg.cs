@@ -10,7 +10,7 @@ namespace Teltavex
 {
     public partial class ProjectorAnywhereDlg : KDialog
     {
-        private const int NO_SYNC = -600;
+        private const int NO_SYNC = (int)DeviceSetup.BoolState.NOTHING;
 
         Connection    connect;
         DeviceSetup   setup;

@@ -575,13 +575,13 @@ namespace Teltavex
         private void clearValues()
         {
             DeviceSetup.OutputParameters oParam = this.prevProg.getOutputSetupByOutputType(dlgType);
-            oParam.Scale_AspectRatio = -600;
-            oParam.Scale_HPan = -600;
-            oParam.Scale_VPan = -600;
-            oParam.Scale_HZoom = -600;
-            oParam.Scale_VZoom = -600;
-            oParam.Scale_CustomZoom = -600;
-            oParam.Scale_Zoom = -600;
+            oParam.Scale_AspectRatio = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_HPan = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_VPan = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_HZoom = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_VZoom = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_CustomZoom = (int)DeviceSetup.BoolState.NOTHING;
+            oParam.Scale_Zoom = (int)DeviceSetup.BoolState.NOTHING;
         }
         private void waitLoop(object sender, DoWorkEventArgs e)
         {
@@ -591,19 +591,19 @@ namespace Teltavex
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int count = 0;
-                if (oParam.Scale_AspectRatio > -600)
+                if (oParam.Scale_AspectRatio > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_HPan > -600)
+                if (oParam.Scale_HPan > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_VPan > -600)
+                if (oParam.Scale_VPan > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_HZoom > -600)
+                if (oParam.Scale_HZoom > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_VZoom > -600)
+                if (oParam.Scale_VZoom > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_CustomZoom > -600)
+                if (oParam.Scale_CustomZoom > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
-                if (oParam.Scale_Zoom > -600)
+                if (oParam.Scale_Zoom > (int)DeviceSetup.BoolState.NOTHING)
                     count++;
 
                 if (count == 7)
@@ -618,7 +618,7 @@ namespace Teltavex
             DeviceSetup.OutputParameters oParam = this.prevProg.getOutputSetupByOutputType(dlgType);
             try
             {
-                if (oParam.Scale_AspectRatio <= -500)
+                if (oParam.Scale_AspectRatio <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kComboAspectRatio.IsEnabled = false;
                 }
@@ -627,7 +627,7 @@ namespace Teltavex
                     kComboAspectRatio.IsEnabled = true;
                     kComboAspectRatio.setSelectedItem(oParam.Scale_AspectRatio, true);
                 }
-                if (oParam.Scale_HPan <= -500)
+                if (oParam.Scale_HPan <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kSliderHPan.IsEnabled = false;
                     this.upDownHPan.Enabled = false;
@@ -641,7 +641,7 @@ namespace Teltavex
                 }
 
 
-                if (oParam.Scale_VPan <= -500)
+                if (oParam.Scale_VPan <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kSliderVPan.IsEnabled = false;
                     this.upDownVPan.Enabled = false;
@@ -654,7 +654,7 @@ namespace Teltavex
                     this.upDownVPan.Value = oParam.Scale_VPan;
                 }           
 
-                if (oParam.Scale_HZoom <= -500)
+                if (oParam.Scale_HZoom <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kSliderHZoom.IsEnabled = false;
                     this.upDownHZoom.Enabled = false;
@@ -667,7 +667,7 @@ namespace Teltavex
                     this.upDownHZoom.Value = oParam.Scale_HZoom;
                 }                
 
-                if (oParam.Scale_VZoom <= -500)
+                if (oParam.Scale_VZoom <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kSliderVZoom.IsEnabled = false;
                     this.upDownVZoom.Enabled = false;
@@ -681,7 +681,7 @@ namespace Teltavex
                     this.upDownVZoom.Value = oParam.Scale_VZoom;
                 }                
 
-                if (oParam.Scale_CustomZoom <= -500)
+                if (oParam.Scale_CustomZoom <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kSliderCustomZoom.IsEnabled = false;
                     this.upDownCustomZoom.Enabled = false;
@@ -694,7 +694,7 @@ namespace Teltavex
                     this.upDownCustomZoom.Value = oParam.Scale_CustomZoom;
                 }                
 
-                if (oParam.Scale_Zoom <= -500)
+                if (oParam.Scale_Zoom <= (int)DeviceSetup.BoolState.ERROR)
                 {
                     kComboZoom.IsEnabled = false;
                 }

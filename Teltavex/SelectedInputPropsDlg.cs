@@ -245,12 +245,12 @@ namespace Teltavex
         private void clearValues()
         {
             DeviceSetup.OutputParameters p = prevProg.getOutputSetupByOutputType(dlgType);
-            p.Input_Type = -600;
-            p.Input_VideoStandard = -600;
-            p.Input_HPosition = -600;
-            p.Input_VPosition = -600;
-            p.Input_Frequency = -600;
-            p.Input_Phase = -600;
+            p.Input_Type = (int)DeviceSetup.BoolState.NOTHING;
+            p.Input_VideoStandard = (int)DeviceSetup.BoolState.NOTHING;
+            p.Input_HPosition = (int)DeviceSetup.BoolState.NOTHING;
+            p.Input_VPosition = (int)DeviceSetup.BoolState.NOTHING;
+            p.Input_Frequency = (int)DeviceSetup.BoolState.NOTHING;
+            p.Input_Phase = (int)DeviceSetup.BoolState.NOTHING;
         }
 
         private void waitLoop(object sender, DoWorkEventArgs e)
@@ -259,8 +259,9 @@ namespace Teltavex
             DateTime waitEnd = DateTime.Now.AddMilliseconds(20000); // as long as the sand clock
             while (!IsDisposed && DateTime.Now < waitEnd)
             {
-                if (p.Input_Type > -600 && p.Input_VideoStandard > -600 && p.Input_HPosition > -600
-                    && p.Input_VPosition > -600 && p.Input_Frequency > -600 && p.Input_Phase > -600)
+                if (p.Input_Type > (int)DeviceSetup.BoolState.NOTHING && p.Input_VideoStandard > (int)DeviceSetup.BoolState.NOTHING
+                    && p.Input_HPosition > (int)DeviceSetup.BoolState.NOTHING && p.Input_VPosition > (int)DeviceSetup.BoolState.NOTHING
+                    && p.Input_Frequency > (int)DeviceSetup.BoolState.NOTHING && p.Input_Phase > (int)DeviceSetup.BoolState.NOTHING)
                     break;
                 Thread.Sleep(400);
             }
@@ -294,8 +295,8 @@ namespace Teltavex
 
         private void loadCombo(KCombo combo, int value)
         {
-            combo.IsEnabled = value > -500;
-            if (value > -500 && combo.SelectedIndex != value)
+            combo.IsEnabled = value > (int)DeviceSetup.BoolState.ERROR;
+            if (value > (int)DeviceSetup.BoolState.ERROR && combo.SelectedIndex != value)
             {
                 combo.setSelectedItem(value, true);
             }
@@ -303,8 +304,8 @@ namespace Teltavex
 
         private void loadSlider(KSlider slider, int value)
         {
-            slider.IsEnabled = value > -500;
-            if (value > -500 && slider.Level != value)
+            slider.IsEnabled = value > (int)DeviceSetup.BoolState.ERROR;
+            if (value > (int)DeviceSetup.BoolState.ERROR && slider.Level != value)
             {
                 slider.setLevel(value);
             }

@@ -485,15 +485,15 @@ namespace Teltavex
 
 		private void clearValues()
 		{
-			this.setup.TransitionSpeed = -600;
-            this.setup.TransitionDamping = -600;
-            this.setup.TransitionTBarOptimizationOption = -600;
-            this.setup.TransitionDiagonalOption = -600;
-            this.setup.TransitionWipeOption = -600;
-            this.setup.TransitionCircleOption = -600;
-            this.setup.TransitionSquareOption = -600;
-            this.setup.TransitionCornerOption = -600;
-            this.setup.TransitionChessboardOption = -600;
+			this.setup.TransitionSpeed = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionDamping = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionTBarOptimizationOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionDiagonalOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionWipeOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionCircleOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionSquareOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionCornerOption = (int)DeviceSetup.BoolState.NOTHING;
+            this.setup.TransitionChessboardOption = (int)DeviceSetup.BoolState.NOTHING;
 		}
 
 		private void waitLoop(object sender, DoWorkEventArgs e)
@@ -503,39 +503,39 @@ namespace Teltavex
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				int count = 0;
-				if (this.setup.TransitionSpeed > -600)
+				if (this.setup.TransitionSpeed > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionDamping > -600)
+				if (this.setup.TransitionDamping > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-                if (this.setup.TransitionTBarOptimizationOption > -600)
+                if (this.setup.TransitionTBarOptimizationOption > (int)DeviceSetup.BoolState.NOTHING)
                 {
                     count++;
                 }
-				if (this.setup.TransitionDiagonalOption > -600)
+				if (this.setup.TransitionDiagonalOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionWipeOption > -600)
+				if (this.setup.TransitionWipeOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionCircleOption > -600)
+				if (this.setup.TransitionCircleOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionSquareOption > -600)
+				if (this.setup.TransitionSquareOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionCornerOption > -600)
+				if (this.setup.TransitionCornerOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
-				if (this.setup.TransitionChessboardOption > -600)
+				if (this.setup.TransitionChessboardOption > (int)DeviceSetup.BoolState.NOTHING)
 				{
 					count++;
 				}
@@ -560,7 +560,7 @@ namespace Teltavex
 			}
 			try
 			{
-				if (this.setup.TransitionSpeed == -500)
+				if (this.setup.TransitionSpeed == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboSpeed.IsEnabled = false;
 				}
@@ -569,7 +569,7 @@ namespace Teltavex
 					this.kComboSpeed.IsEnabled = true;
 					this.kComboSpeed.setSelectedItem(this.setup.TransitionSpeed - 1, true);
 				}
-				if (this.setup.TransitionDamping == -500)
+				if (this.setup.TransitionDamping == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboDamping.IsEnabled = false;
 				}
@@ -578,7 +578,7 @@ namespace Teltavex
 					this.kComboDamping.IsEnabled = true;
 					this.kComboDamping.setSelectedItem(this.setup.TransitionDamping, true);
 				}
-                if (this.setup.TransitionTBarOptimizationOption == -500)
+                if (this.setup.TransitionTBarOptimizationOption == (int)DeviceSetup.BoolState.ERROR)
                 {
                     this.kComboTBarOptimization.IsEnabled = false;
                 }
@@ -587,7 +587,7 @@ namespace Teltavex
                     this.kComboTBarOptimization.IsEnabled = true;
                     this.kComboTBarOptimization.setSelectedItem(this.setup.TransitionTBarOptimizationOption, true);
                 }
-				if (this.setup.TransitionDiagonalOption == -500)
+				if (this.setup.TransitionDiagonalOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboDiagonalMode.IsEnabled = false;
 				}
@@ -596,7 +596,7 @@ namespace Teltavex
 					this.kComboDiagonalMode.IsEnabled = true;
 					this.kComboDiagonalMode.setSelectedItem(this.setup.TransitionDiagonalOption, true);
 				}
-				if (this.setup.TransitionWipeOption == -500)
+				if (this.setup.TransitionWipeOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboWipeMode.IsEnabled = false;
 				}
@@ -605,7 +605,7 @@ namespace Teltavex
 					this.kComboWipeMode.IsEnabled = true;
 					this.kComboWipeMode.setSelectedItem(this.setup.TransitionWipeOption, true);
 				}
-				if (this.setup.TransitionCircleOption == -500)
+				if (this.setup.TransitionCircleOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboCircleMode.IsEnabled = false;
 				}
@@ -614,7 +614,7 @@ namespace Teltavex
 					this.kComboCircleMode.IsEnabled = true;
 					this.kComboCircleMode.setSelectedItem(this.setup.TransitionCircleOption, true);
 				}
-				if (this.setup.TransitionSquareOption == -500)
+				if (this.setup.TransitionSquareOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboSquareMode.IsEnabled = false;
 				}
@@ -623,7 +623,7 @@ namespace Teltavex
 					this.kComboSquareMode.IsEnabled = true;
 					this.kComboSquareMode.setSelectedItem(this.setup.TransitionSquareOption, true);
 				}
-				if (this.setup.TransitionCornerOption == -500)
+				if (this.setup.TransitionCornerOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboCornerMode.IsEnabled = false;
 				}
@@ -632,7 +632,7 @@ namespace Teltavex
 					this.kComboCornerMode.IsEnabled = true;
 					this.kComboCornerMode.setSelectedItem(this.setup.TransitionCornerOption, true);
 				}
-				if (this.setup.TransitionChessboardOption == -500)
+				if (this.setup.TransitionChessboardOption == (int)DeviceSetup.BoolState.ERROR)
 				{
 					this.kComboChessboardMode.IsEnabled = false;
 				}

@@ -156,8 +156,8 @@ namespace Teltavex
                     return;
                 }
                 if (output.Projector_Type  < 0) return;
-                kComboType.setSelectedItem((int)output.Projector_Type, true);
-                switch ((int)output.Projector_Type)
+                kComboType.setSelectedItem(output.Projector_Type, true);
+                switch (output.Projector_Type)
                 {
                     case 0: // Keystone
                         kComboProjectorLocation.IsEnabled = true;
@@ -210,7 +210,7 @@ namespace Teltavex
                 kSliderVKeystone.setLevel( output.Projector_VKeystone );
                 kSliderPincushion.setLevel( output.Projector_Pincushion );
                 kSliderRotation.setLevel( output.Projector_Rotation );
-                kComboProjectorLocation.setSelectedItem( (int)output.Projector_Location, true );
+                kComboProjectorLocation.setSelectedItem( output.Projector_Location, true );
                 nudDiagonalTLX.Value = output.Projector_Diagonal_TLX;
                 nudDiagonalTLY.Value = output.Projector_Diagonal_TLY;
                 nudDiagonalTRX.Value = output.Projector_Diagonal_TRX;

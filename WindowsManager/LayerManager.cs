@@ -125,21 +125,21 @@ namespace WindowsManager
 			try
 			{
 			Size panelSize = new Size(panels[panelIndex].Width,panels[panelIndex].Height);
-			panelSize.Height -= (int)((float)panelSize.Width*tangent);
+			panelSize.Height -= (int)(panelSize.Width*tangent);
 			
 			decimal xRatio =( (decimal)originalFrameSize.Width/(decimal)panelSize.Width);
 			decimal yRatio = ((decimal)originalFrameSize.Height/(decimal)panelSize.Height);
 	
 			
-			int windowWidth = (int)Math.Round(((decimal)originalWindowSize.Width/xRatio),0);
-			int windowHeight = (int)Math.Round(((decimal)originalWindowSize.Height / yRatio),0);
+			int windowWidth = (int)Math.Round((originalWindowSize.Width/xRatio),0);
+			int windowHeight = (int)Math.Round((originalWindowSize.Height / yRatio),0);
 			
 			panelsWindow[panelIndex].Size = new Size(windowWidth, windowHeight);
 
 
-			int windowX = (int)Math.Round(((decimal)originalWindowLocation.X/ xRatio),0);
-			int windowY = (int)Math.Round(((decimal)originalWindowLocation.Y / yRatio),0);
-            windowY += (int)((float)panelSize.Width*tangent);
+			int windowX = (int)Math.Round((originalWindowLocation.X/ xRatio),0);
+			int windowY = (int)Math.Round((originalWindowLocation.Y / yRatio),0);
+            windowY += (int)(panelSize.Width*tangent);
 			panelsWindow[panelIndex].Location = new Point(windowX,windowY);
 
             }
@@ -385,7 +385,7 @@ namespace WindowsManager
 					SolidBrush bg = new SolidBrush(windowColor);
 					g.FillPolygon(bg, getPanelPolygonLS(panelIndex, p));
 					int letter = 65 + panelsOrder[panelIndex];
-					g.DrawString(Char.ConvertFromUtf32((int)letter).ToString(), new Font("Tahoma", 9f, FontStyle.Bold), Brushes.Black, new PointF(p.Location.X + 5, p.Height - 20));
+					g.DrawString(Char.ConvertFromUtf32(letter), new Font("Tahoma", 9f, FontStyle.Bold), Brushes.Black, new PointF(p.Location.X + 5, p.Height - 20));
 				}
 			}
 			

@@ -895,8 +895,8 @@ namespace WindowsManager
                 Size panelSize = new Size(this.Width, this.Height);
                 var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
                 var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
-                var x = (int)Math.Round((decimal)X / widthRatio);
-                var y = (int)Math.Round((decimal)Y / heightRatio);
+                var x = (int)Math.Round(X / widthRatio);
+                var y = (int)Math.Round(Y / heightRatio);
                 zoomPanel.Location = new Point(x, y);
             }
             catch (Exception)
@@ -1362,8 +1362,8 @@ namespace WindowsManager
                 var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
                 var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                var width2 = (int)Math.Round((decimal)width / widthRatio, 0);
-                var height2 = (int)Math.Round((decimal)height / heightRatio, 0);
+                var width2 = (int)Math.Round(width / widthRatio, 0);
+                var height2 = (int)Math.Round(height / heightRatio, 0);
 
                 panels[index].Size = new Size(width2, height2);
                 sizeChanged[index] = true;
@@ -1382,10 +1382,10 @@ namespace WindowsManager
 
         public void resizeWindowSize(int index, decimal width_enlarge, decimal height_enlarge)
         {
-            var width2 = (int)Math.Round((decimal)panels[index].Size.Width * width_enlarge, 0);
-            var height2 = (int)Math.Round((decimal)panels[index].Size.Height * height_enlarge, 0);
-            var x2 = (int)Math.Round((decimal)panels[index].Location.X * width_enlarge, 0);
-            var y2 = (int)Math.Round((decimal)panels[index].Location.Y * height_enlarge, 0);
+            var width2 = (int)Math.Round(panels[index].Size.Width * width_enlarge, 0);
+            var height2 = (int)Math.Round(panels[index].Size.Height * height_enlarge, 0);
+            var x2 = (int)Math.Round(panels[index].Location.X * width_enlarge, 0);
+            var y2 = (int)Math.Round(panels[index].Location.Y * height_enlarge, 0);
             panels[index].Location = new Point(x2, y2);
             panels[index].Size = new Size(width2, height2);
 
@@ -1520,8 +1520,7 @@ namespace WindowsManager
                 var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
                 var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                Size final = new Size((int)Math.Round(screenInPanelSize.Width * widthRatio), (int)Math.Round(screenInPanelSize.Height * heightRatio));
-                return final;
+                return new Size((int)Math.Round(screenInPanelSize.Width * widthRatio), (int)Math.Round(screenInPanelSize.Height * heightRatio));
             }
             catch (Exception)
             {
@@ -1540,8 +1539,8 @@ namespace WindowsManager
                 var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
                 var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
 
-                var X2 = (int)Math.Round((decimal)X / widthRatio, 0);
-                var Y2 = (int)Math.Round((decimal)Y / heightRatio, 0);
+                var X2 = (int)Math.Round(X / widthRatio, 0);
+                var Y2 = (int)Math.Round(Y / heightRatio, 0);
 
                 panels[index].Location = new Point(X2, Y2);
                 locationChanged[index] = true;
@@ -1567,8 +1566,7 @@ namespace WindowsManager
                         Point panelLocation = new Point(panels[index].Location.X, panels[index].Location.Y);
                         var widthRatio = (decimal)outputSize.Width / (decimal)panelSize.Width;
                         var heightRatio = (decimal)outputSize.Height / (decimal)panelSize.Height;
-                        Point l = new Point((int)Math.Round(panelLocation.X * widthRatio), (int)Math.Round(panelLocation.Y * heightRatio));
-                        realLocation[index] = l;
+                        realLocation[index] = new Point((int)Math.Round(panelLocation.X * widthRatio), (int)Math.Round(panelLocation.Y * heightRatio));
                     }
                     return realLocation[index];
                 }

@@ -100,8 +100,7 @@ namespace WindowsManager
 
         public string getZoomStr()
         {
-            string rtn = string.Format("{0:0.0}", zoom);
-            return rtn;
+            return string.Format("{0:0.0}", zoom);
         }
 
         private void ZoomManager_Paint(object sender, PaintEventArgs e)
@@ -133,12 +132,8 @@ namespace WindowsManager
             else if (imageLeft + panelWidth < this.Width)
                 imageLeft = this.Width - panelWidth;
 
-            int x = imageLeft;
-            int y = imageTop;
-
             if (image != null)
-                g.DrawImage(image, x, y, panelWidth, panelHeight);
-            Pen redPen = new Pen(Color.White, 3);
+                g.DrawImage(image, imageLeft, imageTop, panelWidth, panelHeight);
             Point point = new Point(picWidth / 2, picHeight / 2);
             g.DrawString(getZoomStr() + "x", new Font("Tahoma", 15, FontStyle.Bold), Brushes.White, point);
             g.DrawString("CH " + (selectedChannel + 1), new Font("Tahoma", 15, FontStyle.Bold), Brushes.White, 10, 10);

@@ -69,6 +69,7 @@ namespace Teltavex
         {
             currOpenedDlg = new KMain.About();
             currOpenedDlg.ShowDialog();
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -98,6 +99,7 @@ namespace Teltavex
                 deviceController.GetSetup().Program.Inputs[index].Label = inputPropertiesDlg.InputLabel;            
                 deviceController.saveUserData();
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -122,6 +124,7 @@ namespace Teltavex
             {
                 deviceController.setOutputResolution(OutputType.PREVIEW, resListDlg.GetSelectedIndex());
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -129,6 +132,7 @@ namespace Teltavex
         {
             currOpenedDlg = new ImagePropsDlg(OutputType.PREVIEW, currentConnection, deviceController.GetSetup());
             currOpenedDlg.ShowDialog();
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -428,13 +432,23 @@ namespace Teltavex
 
         private void disconnect()
         {
-            currentConnection.CycleSender.setEnable(false);
+            if (currentConnection != null)
+                currentConnection.CycleSender.setEnable(false);
             deviceController.enableConnectionCheck(false);
             if (currentConnection != null && currentConnection.isConnected())
             {
                 currentConnection.Disconnect();
             }
+            //remove the event handlers that the next connect sets again
+            deviceController.transitionEffectChanged -= new DeviceController.transitionEffectChangedHandler(switchSelectedEffect);
+            deviceController.prevPIPInpSourceChanged -= new DeviceController.prevPIPInpSourceChangedHandler(switchSelectedPrevPIPInp);
+            deviceController.progPIPInpSourceChanged -= new DeviceController.progPIPInpSourceChangedHandler(switchSelectedProgPIPInp);
+            deviceController.transitionModeChanged -= new DeviceController.transitionModeChangedHandler(switchSelectedTransitionMode);
+            deviceController.booleanOptionChanged -= new DeviceController.booleanOptionChangedHandler(switchSelectedBooleanOption);
+            deviceController.pipTypeChange -= new DeviceController.PIPTypeChangeHandler(switchPIPType);
+            deviceController.connectionLost -= new DeviceController.ConnectionLostHandler(deviceController_connectionLost);
             kBtnConnect.ButtonText = "Connect";
+            connectToolStripMenuItem.Text = kBtnConnect.Text;
             enableControls(false);
         }
 
@@ -636,6 +650,7 @@ namespace Teltavex
         {
             currOpenedDlg = new ImagePropsDlg(OutputType.PROGRAM, currentConnection, deviceController.GetSetup());
             currOpenedDlg.ShowDialog();
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -643,6 +658,7 @@ namespace Teltavex
         {
             currOpenedDlg = new ScalePropsDlg(OutputType.PREVIEW, currentConnection, deviceController.GetSetup());
             currOpenedDlg.ShowDialog();
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -650,6 +666,7 @@ namespace Teltavex
         {
             currOpenedDlg = new ScalePropsDlg(OutputType.PROGRAM, currentConnection, deviceController.GetSetup());
             currOpenedDlg.ShowDialog();
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -733,6 +750,7 @@ namespace Teltavex
 
                 deviceController.saveUserData();
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -782,6 +800,7 @@ namespace Teltavex
                 {
                     deviceController.setOutputResolution(outType, resListDlg.GetSelectedIndex());
                 }
+                resListDlg.Dispose();
             }
             currOpenedDlg = null;
         }
@@ -904,6 +923,7 @@ namespace Teltavex
                 int selIndex = memListDlg.GetSelectedIndex();
                 deviceController.UpdateProfileChange(DeviceController.ProfileAction.SAVE, selIndex);
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -921,6 +941,7 @@ namespace Teltavex
                 int selIndex = memListDlg.GetSelectedIndex();
                 deviceController.UpdateProfileChange(DeviceController.ProfileAction.RECALL, selIndex);
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -938,6 +959,7 @@ namespace Teltavex
                 int selIndex = memListDlg.GetSelectedIndex();
                 deviceController.UpdateProfileChange(DeviceController.ProfileAction.ERASE, selIndex);
             }
+            currOpenedDlg.Dispose();
             currOpenedDlg = null;
         }
 
@@ -945,6 +967,7 @@ namespace Teltavex
         {
            currOpenedDlg = new TransitionAdvancedDlg(currentConnection, deviceController.GetSetup());
            currOpenedDlg.ShowDialog();
+           currOpenedDlg.Dispose();
            currOpenedDlg = null;
         }
 

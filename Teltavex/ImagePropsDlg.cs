@@ -456,12 +456,13 @@ namespace Teltavex
         {
             if (ignoreEvents) return;
             
+            bool refreshing = refreshTimer.Enabled;
             refreshTimer.Stop();
 
             prevProg.sendCommandByOutputType(dlgType, commandName, new string[] { value }, false);
 
 
-            refreshTimer.Start();
+            refreshTimer.Enabled = refreshing;
         }
 
         private void kSliderBrightness_levelValueChange(int level)
@@ -576,8 +577,6 @@ namespace Teltavex
 
         private void kSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            System.Threading.Thread.Sleep(1000);
-
             this.refreshTimer.Enabled = true;
         }
 

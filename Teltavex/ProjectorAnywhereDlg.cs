@@ -156,6 +156,7 @@ namespace Teltavex
                     return;
                 }
                 if (output.Projector_Type  < 0) return;
+                ignoreEvents = true;
                 kComboType.setSelectedItem(output.Projector_Type, true);
                 switch (output.Projector_Type)
                 {
@@ -221,6 +222,7 @@ namespace Teltavex
                 nudDiagonalBRY.Value = output.Projector_Diagonal_BRY;
             }
             catch (Exception) { }
+            ignoreEvents = false;
             if (IsAsyncBusy)
                 EndSandClock();
             Cursor = Cursors.Default;
@@ -230,10 +232,11 @@ namespace Teltavex
         private void SetValueToDevice(string commandName, string value)
         {
             if (ignoreEvents) return;
+            bool refreshing = refreshTimer.Enabled;
             refreshTimer.Stop();
             string[] args = new string[] { value };
             prevProg.sendCommandByOutputType( dlgType, commandName, args, false );
-            refreshTimer.Start();
+            refreshTimer.Enabled = refreshing;
         }
 
         private void SetGeometryDiagonalValueToDevice(string corner, string xy, string value)
@@ -329,8 +332,7 @@ namespace Teltavex
         private void kSlider_MouseDown(object sender, MouseEventArgs e)
         {
             connect.CycleSender.setEnable(true);
-            Thread.Sleep(1000);
-            refreshTimer.Enabled = true;
+            refreshTimer.Enabled = false;
         }
 
         private void kSlider_MouseUp(object sender, MouseEventArgs e)

@@ -721,10 +721,11 @@ namespace Teltavex
 
             if (ignoreEvents)
                 return;
+            bool refreshing = refreshTimer.Enabled;
             refreshTimer.Stop();
              string[] values={value};
              prevProg.sendCommandByOutputType(dlgType, commandName, values,false);
-           refreshTimer.Start();
+           refreshTimer.Enabled = refreshing;
         }
         private void okButton_Click(object sender, System.EventArgs e)
         {
@@ -783,7 +784,6 @@ namespace Teltavex
         private void kSlider_MouseUp(object sender, MouseEventArgs e)
         {
             this.connect.CycleSender.setEnable(true);
-            System.Threading.Thread.Sleep(1000);
             this.refreshTimer.Enabled = true;
         }
 

@@ -384,8 +384,11 @@ namespace WindowsManager
 					g.DrawImage(transparentImage, p.Location);
 					SolidBrush bg = new SolidBrush(windowColor);
 					g.FillPolygon(bg, getPanelPolygonLS(panelIndex, p));
+					bg.Dispose();
 					int letter = 65 + panelsOrder[panelIndex];
-					g.DrawString(Char.ConvertFromUtf32(letter), new Font("Tahoma", 9f, FontStyle.Bold), Brushes.Black, new PointF(p.Location.X + 5, p.Height - 20));
+					Font letterFont = new Font("Tahoma", 9f, FontStyle.Bold);
+					g.DrawString(Char.ConvertFromUtf32(letter), letterFont, Brushes.Black, new PointF(p.Location.X + 5, p.Height - 20));
+					letterFont.Dispose();
 				}
 			}
 			

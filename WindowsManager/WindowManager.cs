@@ -580,6 +580,7 @@ namespace WindowsManager
                 }
                 SolidBrush b = new SolidBrush(panels[index].BackColor);
                 gra.FillRectangle(b, rec);
+                b.Dispose();
             }
             Pen p = new Pen(Color.White, 3);
             gra.DrawRectangle(p, 2, 2, actualPanel.Size.Width - 5, actualPanel.Size.Height - 5);
@@ -591,6 +592,7 @@ namespace WindowsManager
             pt2 = new Point(actualPanel.Size.Width - 10, actualPanel.Size.Height - 10);
             Point[] pts2 = { pt1, pt2 };
             gra.DrawPolygon(p, pts2);
+            p.Dispose();
             gra.Dispose();
             e.Graphics.DrawImageUnscaled(_enlargedZoomBackBuffer, 0, 0);
         }
@@ -616,6 +618,7 @@ namespace WindowsManager
             pt2 = new Point(actualPanel.Size.Width - 10, actualPanel.Size.Height - 10);
             Point[] pts2 = { pt1, pt2 };
             gra.DrawPolygon(p, pts2);
+            p.Dispose();
             gra.Dispose();
             e.Graphics.DrawImageUnscaled(_zoomBackBuffer, 0, 0);
             actualPanel.Invalidate();
@@ -652,7 +655,9 @@ namespace WindowsManager
                 gra.Clear(actualPanel.BackColor);
                 if (isFreezed[panelNumber] && !(ordered && !fullyOrdered))
                 {
-                    gra.FillRectangle(new HatchBrush(HatchStyle.BackwardDiagonal, colorList[(int)colorListIndex.PANEL_FRAME], actualPanel.BackColor), 1, 1, actualPanel.Size.Width - 2, actualPanel.Size.Height - 2);
+                    HatchBrush freezeBrush = new HatchBrush(HatchStyle.BackwardDiagonal, colorList[(int)colorListIndex.PANEL_FRAME], actualPanel.BackColor);
+                    gra.FillRectangle(freezeBrush, 1, 1, actualPanel.Size.Width - 2, actualPanel.Size.Height - 2);
+                    freezeBrush.Dispose();
                 }
 
                 if (singleWindowZoomMode && zoomLevel[panelNumber] > 1)
@@ -664,8 +669,11 @@ namespace WindowsManager
                         gra.DrawLine(Pens.Silver, lines[i][0], lines[i][1]);
                     }
                 }
-                gra.DrawString(actualPanel.Name, new Font("Tahoma", 15, FontStyle.Bold), panelNameBrush,
+                Font panelNameFont = new Font("Tahoma", 15, FontStyle.Bold);
+                gra.DrawString(actualPanel.Name, panelNameFont, panelNameBrush,
                                 new PointF(5, 5));
+                panelNameFont.Dispose();
+                panelNameBrush.Dispose();
 
                 Pen panelFramePen = new Pen(panelFrameColor, 1);
                 PointF[] pts = new PointF[5];
@@ -675,18 +683,22 @@ namespace WindowsManager
                 pts[3] = new PointF(1, actualPanel.Size.Height - 2);
                 pts[4] = new PointF(1, 1);
                 gra.DrawLines(panelFramePen, pts);
+                panelFramePen.Dispose();
 
                 if (resizable)
                 {
                     Bitmap icon = Resources.reziseIcon;
                     if (resizableH[panelNumber] && resizableW[panelNumber])
                         gra.DrawImage(icon, actualPanel.Size.Width - icon.Width - 5, actualPanel.Size.Height - icon.Height - 5, icon.Width, icon.Height);
+                    icon.Dispose();
                     icon = Resources.reziseIconH;
                     if (resizableW[panelNumber])
                         gra.DrawImage(icon, actualPanel.Size.Width - icon.Width - 3, actualPanel.Size.Height / 2 - icon.Height / 2, icon.Width, icon.Height);
+                    icon.Dispose();
                     icon = Resources.reziseIconV;
                     if (resizableH[panelNumber])
                         gra.DrawImage(icon, actualPanel.Size.Width / 2 - icon.Width / 2, actualPanel.Size.Height - icon.Height - 3, icon.Width, icon.Height);
+                    icon.Dispose();
                 }
             }
 

@@ -135,8 +135,10 @@ namespace WindowsManager
             if (image != null)
                 g.DrawImage(image, imageLeft, imageTop, panelWidth, panelHeight);
             Point point = new Point(picWidth / 2, picHeight / 2);
-            g.DrawString(getZoomStr() + "x", new Font("Tahoma", 15, FontStyle.Bold), Brushes.White, point);
-            g.DrawString("CH " + (selectedChannel + 1), new Font("Tahoma", 15, FontStyle.Bold), Brushes.White, 10, 10);
+            Font textFont = new Font("Tahoma", 15, FontStyle.Bold);
+            g.DrawString(getZoomStr() + "x", textFont, Brushes.White, point);
+            g.DrawString("CH " + (selectedChannel + 1), textFont, Brushes.White, 10, 10);
+            textFont.Dispose();
             Pen myPen = new Pen(Color.GhostWhite, 5);
             //horizontal
             int horizonDash = ((picWidth / 150) * ((int)(zoom * 10)));
@@ -144,11 +146,13 @@ namespace WindowsManager
             //vertical
             int verticalDash = (picHeight / 150) * ((int)(zoom * 10));
             g.DrawLine(myPen, 5, picHeight/2 - verticalDash / 2, 5,  picHeight/2 + verticalDash / 2); //left line
+            myPen.Dispose();
 
             
             //Show small screen
             SolidBrush seeThru = new SolidBrush(Color.FromArgb(128, 0xFF, 0xFF, 0xFF));
             g.FillRectangle(seeThru, Width - 50 - 11, Height - 50 - 11, 51, 51);
+            seeThru.Dispose();
 
             int w = (int)(50f / panelWidth * this.Width);
             int h = (int)(50f / panelHeight * this.Height);
@@ -159,6 +163,7 @@ namespace WindowsManager
 
             seeThru = new SolidBrush(Color.FromArgb(200, 128, 128, 255));
             g.FillRectangle(seeThru, Width - X, Height - Y, w, h);
+            seeThru.Dispose();
 
 
             g.Dispose();
@@ -289,13 +294,14 @@ namespace WindowsManager
             g.DrawLine(Pens.Gray, ARROW_SIZE / 2, ARROW_SIZE, ARROW_SIZE / 2, this.Height - ARROW_SIZE);
 
             SizeF size = g.MeasureString(widthS, textFont);
-            g.DrawString(heightS, textFont, new SolidBrush(Color.White), (WIDTH / 2) - size.Width / 2, 0); //top
+            g.DrawString(widthS, textFont, Brushes.White, (WIDTH / 2) - size.Width / 2, 0); //top
             g.TranslateTransform(0, size.Width);
             g.RotateTransform(-90);
             // initial translate is to set the rotation point at the corner of the rectangle
 
-            g.DrawString(widthS, textFont, new SolidBrush(Color.White), -(HEIGHT / 2) + (size.Height / 2), 0);
+            g.DrawString(heightS, textFont, Brushes.White, -(HEIGHT / 2) + (size.Height / 2), 0);
             g.ResetTransform();
+            textFont.Dispose();
         }
 
         private void InitializeComponent()
